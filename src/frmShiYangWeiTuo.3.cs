@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
+using Excel = Microsoft.Office.Interop.Excel;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTabControl;
@@ -35,7 +36,7 @@ namespace Core.TelreNex.Client.ZLGL.Common
                 {
                     ultxtWTDBH.Text = strWTBH_Query;
                     ultxtSYR.Text = ulgridQuery.ActiveRow.Cells[4].Value.ToString();
-                    DataSet groupDt = (DataSet)ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation", "Core.TelreNex.Server.ZLGL.ShiYangWeiTuo", "Select_ShiYangWeiTuo_Main", new object[] { strWTBH_Query, strBHInfo }, out backMsg);
+                    DataSet groupDt = (DataSet)ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation", "Core.TelreNex.Server.ZLGL.ShiYangWeiTuo", "Select_ShiYangWeiTuo_Main", new object[] { strWTBH_Query, strBHInfo }, ref backMsg);
                     if (backMsg == "")
                     {
                         ulgridMain.DataSource = groupDt.Tables[0];
@@ -88,7 +89,7 @@ namespace Core.TelreNex.Client.ZLGL.Common
                     }
                 }
 
-                DataSet groupDt = (DataSet)ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation", "Core.TelreNex.Server.ZLGL.ShiYangWeiTuo", "Select_BuYangWeiTuo", new object[] { sqsjS, sqsjE, strJSQK,"4001"+strCX}, out backMsg);
+                DataSet groupDt = (DataSet)ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation", "Core.TelreNex.Server.ZLGL.ShiYangWeiTuo", "Select_BuYangWeiTuo", new object[] { sqsjS, sqsjE, strJSQK,"4001"+strCX}, ref backMsg);
                 if (backMsg == "")
                 {
                     ulgridBYWT.DataSource = groupDt;
@@ -155,7 +156,7 @@ namespace Core.TelreNex.Client.ZLGL.Common
                 {
                     strWhere = strWhere + " and PLID='4001" + strCX + "'";
                 }
-                DataSet ds = (DataSet)ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation", "Core.TelreNex.Server.ZLGL.ReTestMsg", "getReTestMsg", new object[] { strWhere }, out backMsg);
+                DataSet ds = (DataSet)ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation", "Core.TelreNex.Server.ZLGL.ReTestMsg", "getReTestMsg", new object[] { strWhere }, ref backMsg);
                 if (backMsg == "")
                 {
                     ulgridFYTZ.DataSource = ds.Tables[0];
@@ -181,7 +182,7 @@ namespace Core.TelreNex.Client.ZLGL.Common
             try
             {
                 strWhere = " where (AFFIRMER='' or AFFIRMER is null) and PLID='4001" + strCX + "'";
-                DataSet ds = (DataSet)ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation", "Core.TelreNex.Server.ZLGL.ReTestMsg", "getReTestMsg", new object[] { strWhere }, out backMsg);
+                DataSet ds = (DataSet)ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation", "Core.TelreNex.Server.ZLGL.ReTestMsg", "getReTestMsg", new object[] { strWhere }, ref backMsg);
                 if (backMsg == "")
                 {
                     if (ds.Tables[0].Rows.Count > 0)
@@ -222,7 +223,7 @@ namespace Core.TelreNex.Client.ZLGL.Common
                     sqsjE = uldteSQSJ_E.DateTime.Date.ToShortDateString();
                 }
 
-                DataSet groupDt = (DataSet)ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation", "Core.TelreNex.Server.ZLGL.ShiYangWeiTuo", "Select_BuYangWeiTuo", new object[] { sqsjS, sqsjE, "0", "4001" + strCX }, out backMsg);
+                DataSet groupDt = (DataSet)ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation", "Core.TelreNex.Server.ZLGL.ShiYangWeiTuo", "Select_BuYangWeiTuo", new object[] { sqsjS, sqsjE, "0", "4001" + strCX }, ref backMsg);
                 if (backMsg == "")
                 {
                     ulgridBYWT.DataSource = groupDt;
@@ -260,7 +261,7 @@ namespace Core.TelreNex.Client.ZLGL.Common
                 if (strWTBH != "")
                 {
                     ultxtWTDBH_Detail.Text = strWTBH;
-                    DataSet groupDt = (DataSet)ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation", "Core.TelreNex.Server.ZLGL.ShiYangWeiTuo", "Select_ShiYangWeiTuo_Detail", new object[] { strWTBH, strBHInfo }, out backMsg);
+                    DataSet groupDt = (DataSet)ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation", "Core.TelreNex.Server.ZLGL.ShiYangWeiTuo", "Select_ShiYangWeiTuo_Detail", new object[] { strWTBH, strBHInfo }, ref backMsg);
                     if (backMsg == "")
                     {
                         ulgridDetail.DataSource = groupDt.Tables[0];
@@ -329,7 +330,7 @@ namespace Core.TelreNex.Client.ZLGL.Common
                     return;
                 }
 
-                DataSet ds = (DataSet)ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation", "Core.TelreNex.Server.ZLGL.ShiYangWeiTuo", "Select_ShiYangWeiTuo", new object[] { orderTimeS, orderTimeE, strBHInfo, qOrderiD, bType }, out backMsg);
+                DataSet ds = (DataSet)ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation", "Core.TelreNex.Server.ZLGL.ShiYangWeiTuo", "Select_ShiYangWeiTuo", new object[] { orderTimeS, orderTimeE, strBHInfo, qOrderiD, bType }, ref backMsg);
                 if (backMsg == "")
                 {
                     this.ulgridQuery.DataSource = ds;

@@ -5,10 +5,7 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTabControl;
-using CrystalDecisions.Shared;
 using Infragistics.Win;
-using Infragistics.Win.UltraWinDataSource;
-using CrystalDecisions.Windows.Forms;
 using System.Windows.Forms;
 using Core.Mes.ClientFrameWork;
 using System.Data.SqlClient;
@@ -18,7 +15,7 @@ namespace Core.TelreNex.Client.ZLGL.Common
     /// <summary>
     /// 试样委托单窗体。
     /// </summary>
-    public partial class frmShiYangWeiTuo : Core.Mes.ClientFrameWork.frmStyleBase
+    public partial class frmShiYangWeiTuo : frmStyleBase
     {
         #region 试样委托单
         //试样委托单

@@ -102,7 +102,7 @@ namespace Core.TelreNex.Client.ZLGL.Common
 				}
 				else if(sShortPLID=="GX1")
 				{
-					object obj=ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation_GX","Core.TelreNex.Server.ZLGL_GX.KCXhoose","getOrderAlpha1",new object[]{BH,sShortPLID},ref mess);
+					object obj=ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation_GX","Core.TelreNex.Server.ZLGL_GX.KCXChoose","getOrderAlpha1",new object[]{BH,sShortPLID},ref mess);
 					if(obj!=null)					
 					{
                         ultxtAlphy.Text = " 合同号：" + ((DataSet)obj).Tables[0].Rows[0]["PACTNO"].ToString();

@@ -4,7 +4,23 @@ namespace Core.TelreNex.Client.ZLGL.Common
 	/// Function  :  试样委托登记窗体
 	/// </summary>
 	partial class frmShiYangWeiTuo
-	{		
+	{
+		private System.ComponentModel.IContainer components = null;
+
+		public frmShiYangWeiTuo()
+		{
+			InitializeComponent();
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
 		private void InitializeComponent()
 		{
             this.components = new System.ComponentModel.Container();
@@ -2261,5 +2277,232 @@ namespace Core.TelreNex.Client.ZLGL.Common
             dockableWindow2.ResumeLayout(false);
             base.ResumeLayout(false);
         }
+
+		private Infragistics.Win.UltraWinEditors.UltraComboEditor ulcmeBanCi;
+		private Infragistics.Win.UltraWinEditors.UltraComboEditor ulcmeBanBie;
+		private Infragistics.Win.UltraWinEditors.UltraComboEditor ulcmeHandlers;
+		private Infragistics.Win.UltraWinEditors.UltraComboEditor ulcmeQYFL;
+		private Infragistics.Win.UltraWinEditors.UltraComboEditor ulcmeCX;
+		private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl1;
+		private Infragistics.Win.UltraWinGrid.UltraGrid ulgridQuery;
+		private System.Data.DataSet dsSYWT;
+		private System.Data.DataTable dtSYWT_Main;
+		private System.Data.DataColumn dataColumn19;
+		private System.Data.DataColumn dataColumn20;
+		private System.Data.DataColumn dataColumn21;
+		private System.Data.DataColumn dataColumn22;
+		private System.Data.DataColumn dataColumn23;
+		private System.Data.DataColumn dataColumn24;
+		private System.Data.DataColumn dataColumn25;
+		private System.Data.DataColumn dataColumn48;
+		private System.Data.DataColumn dataColumn54;
+		private System.Data.DataTable dtSYWT_Detail;
+		private System.Data.DataColumn dataColumn26;
+		private System.Data.DataColumn dataColumn27;
+		private System.Data.DataColumn dataColumn28;
+		private System.Data.DataColumn dataColumn29;
+		private System.Data.DataColumn dataColumn30;
+		private System.Data.DataColumn dataColumn31;
+		private System.Data.DataColumn dataColumn32;
+		private System.Data.DataColumn dataColumn33;
+		private System.Data.DataColumn dataColumn35;
+		private System.Data.DataColumn dataColumn36;
+		private System.Data.DataColumn dataColumn37;
+		private System.Data.DataColumn dataColumn67;
+		private System.Data.DataColumn dataColumn68;
+		private System.Data.DataColumn dataColumn69;
+		private System.Data.DataColumn dataColumn70;
+		private System.Data.DataColumn dataColumn16;
+		private System.Data.DataColumn dataColumn34;
+		private Infragistics.Win.Misc.UltraGroupBox ultraGroupBox1;
+		private Infragistics.Win.UltraWinEditors.UltraTextEditor ultxtBH_Q;
+		private Infragistics.Win.UltraWinEditors.UltraCheckEditor ulchkBH_Q;
+		private Infragistics.Win.UltraWinEditors.UltraTextEditor ultxtZBBH_Q;
+		private Infragistics.Win.UltraWinEditors.UltraCheckEditor ulchkWTBH;
+		private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor ulcmeSYSJ_Query_E;
+		private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor ulcmeSYSJ_Query_S;
+		private Infragistics.Win.UltraWinEditors.UltraCheckEditor ulchkExpand;
+		private Infragistics.Win.Misc.UltraLabel ullblSYSJ_Query_E;
+		private Infragistics.Win.UltraWinEditors.UltraCheckEditor ulchkSYSJ_Query_S;
+		private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl3;
+		private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl4;
+		private Infragistics.Win.UltraWinGrid.UltraGrid ulgridDetail;
+		private Infragistics.Win.Misc.UltraExpandableGroupBox ulexgrpEdit_Main;
+		private Infragistics.Win.Misc.UltraExpandableGroupBoxPanel ultraExpandableGroupBoxPanel1;
+		private Infragistics.Win.UltraWinEditors.UltraComboEditor ulcmeSYR;
+		private System.Windows.Forms.Label label2;
+		private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor uldteSYSJ;
+		private Infragistics.Win.UltraWinEditors.UltraTextEditor ultxtSYR;
+		private System.Windows.Forms.Label label1;
+		private Infragistics.Win.UltraWinEditors.UltraTextEditor ultxtWTDBH;
+		private Infragistics.Win.Misc.UltraLabel ullblSYSJ;
+		private Infragistics.Win.Misc.UltraLabel ullblBanBie;
+		private Infragistics.Win.Misc.UltraLabel ullblBanCi;
+		private Infragistics.Win.Misc.UltraLabel ullblWTDBH;
+		private Infragistics.Win.UltraWinGrid.UltraGrid ulgridMain;
+		private System.Data.DataTable dataTable1;
+		private System.Data.DataColumn dataColumn1;
+		private System.Data.DataColumn dataColumn2;
+		private System.Data.DataColumn dataColumn3;
+		private System.Data.DataColumn dataColumn4;
+		private System.Data.DataColumn dataColumn5;
+		private System.Data.DataColumn dataColumn6;
+		private System.Data.DataColumn dataColumn7;
+		private System.Data.DataColumn dataColumn47;
+		private System.Data.DataColumn dataColumn52;
+		private Infragistics.Win.Misc.UltraExpandableGroupBox ulexgrpEdit_Detail;
+		private Infragistics.Win.Misc.UltraExpandableGroupBoxPanel ultraExpandableGroupBoxPanel2;
+		private Infragistics.Win.UltraWinEditors.UltraComboEditor Cmb_Qylx;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel16;
+		private Infragistics.Win.UltraWinEditors.UltraComboEditor Cmb_Iscp;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel15;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel13;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel14;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel12;
+		private System.Windows.Forms.TextBox txtHeatProcessNo;
+		private System.Windows.Forms.TabControl tabControl1;
+		private System.Windows.Forms.TabPage tabPage1;
+		private System.Windows.Forms.ListView lvwJYXM;
+		private System.Windows.Forms.TabPage tabPage2;
+		private Infragistics.Win.UltraWinGrid.UltraGrid ultraGrid1;
+		private System.Data.DataSet dataSet2;
+		private System.Data.DataTable dataTable3;
+		private System.Data.DataColumn dataColumn72;
+		private System.Data.DataColumn dataColumn73;
+		private System.Data.DataColumn dataColumn74;
+		private System.Windows.Forms.Button btn_brush;
+		private System.Windows.Forms.CheckBox chkImpact;
+		private System.Windows.Forms.Button btnSetHeightRange;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel11;
+		private Infragistics.Win.UltraWinEditors.UltraTextEditor ultxtMaxHeight;
+		private Infragistics.Win.UltraWinEditors.UltraTextEditor ultxtMinHeight;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel10;
+		private Infragistics.Win.UltraWinEditors.UltraTextEditor ultxtSmeltingID;
+		private Infragistics.Win.Misc.UltraLabel ultralableLuNo;
+		private Infragistics.Win.UltraWinEditors.UltraTextEditor ultxtAlphy;
+		private Infragistics.Win.UltraWinEditors.UltraComboEditor ultxtBeiZhu;
+		private System.Windows.Forms.Button btnClearItem;
+		private System.Windows.Forms.Button btnCheckItem;
+		private Infragistics.Win.UltraWinEditors.UltraNumericEditor ulnedtSYS;
+		private Infragistics.Win.UltraWinEditors.UltraComboEditor ulcmeBWDM;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel6;
+		private Infragistics.Win.UltraWinEditors.UltraTextEditor ultxtGuiGe;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel8;
+		private Infragistics.Win.UltraWinEditors.UltraTextEditor ultxtPaiHao;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel7;
+		private Infragistics.Win.UltraWinEditors.UltraTextEditor ultxtBH;
+		private Infragistics.Win.Misc.UltraLabel ullblBH;
+		private Infragistics.Win.UltraWinEditors.UltraTextEditor ultxtWTDBH_Detail;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel2;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel5;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel3;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel4;
+		private Infragistics.Win.UltraWinEditors.UltraTextEditor ultxtSAMPLE;
+		private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl2;
+		private Infragistics.Win.UltraWinGrid.UltraGrid ulgridBYWT;
+		private System.Data.DataTable dtSYWT_BY;
+		private System.Data.DataColumn dataColumn39;
+		private System.Data.DataColumn dataColumn40;
+		private System.Data.DataColumn dataColumn41;
+		private System.Data.DataColumn dataColumn42;
+		private System.Data.DataColumn dataColumn43;
+		private System.Data.DataColumn dataColumn44;
+		private System.Data.DataColumn dataColumn45;
+		private System.Data.DataColumn dataColumn46;
+		private Infragistics.Win.Misc.UltraGroupBox ultraGroupBox2;
+		private Infragistics.Win.UltraWinEditors.UltraComboEditor ulcmeJSQK;
+		private Infragistics.Win.UltraWinEditors.UltraCheckEditor ulchkJSQK;
+		private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor uldteSQSJ_E;
+		private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor uldteSQSJ_S;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel1;
+		private Infragistics.Win.UltraWinEditors.UltraCheckEditor ulchkSQSJ;
+		private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl5;
+		private Infragistics.Win.UltraWinGrid.UltraGrid ulgridFYTZ;
+		private System.Data.DataTable dtBYTZ;
+		private System.Data.DataColumn dataColumn55;
+		private System.Data.DataColumn dataColumn56;
+		private System.Data.DataColumn dataColumn57;
+		private System.Data.DataColumn dataColumn58;
+		private System.Data.DataColumn dataColumn59;
+		private System.Data.DataColumn dataColumn60;
+		private System.Data.DataColumn dataColumn61;
+		private System.Data.DataColumn dataColumn62;
+		private Infragistics.Win.Misc.UltraGroupBox ultraGroupBox3;
+		private Infragistics.Win.UltraWinEditors.UltraComboEditor ulcmeFYJS;
+		private Infragistics.Win.UltraWinEditors.UltraCheckEditor ulchkFYSJ;
+		private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor uldteFYTZ_E;
+		private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor uldteFYTZ_S;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel9;
+		private Infragistics.Win.UltraWinEditors.UltraCheckEditor ulchkFYTZSJ;
+		private System.Windows.Forms.Panel pnlSteelName;
+		private System.Windows.Forms.Button btnSetSteelCancel;
+		private System.Windows.Forms.Button btnSetSteelOK;
+		private System.Windows.Forms.ListView lstvwSteelName;
+		private System.Windows.Forms.Panel pnlHeightRange;
+		private System.Windows.Forms.ListBox lstbxHeightFix;
+		private System.Windows.Forms.Button btnSetHeightCancel;
+		private System.Windows.Forms.Button btnSetHeightOK;
+		private System.Data.DataTable dataTable2;
+		private System.Data.DataColumn dataColumn8;
+		private System.Data.DataColumn dataColumn9;
+		private System.Data.DataColumn dataColumn10;
+		private System.Data.DataColumn dataColumn11;
+		private System.Data.DataColumn dataColumn12;
+		private System.Data.DataColumn dataColumn13;
+		private System.Data.DataColumn dataColumn14;
+		private System.Data.DataColumn dataColumn15;
+		private System.Data.DataColumn dataColumn17;
+		private System.Data.DataColumn dataColumn18;
+		private System.Data.DataColumn dataColumn38;
+		private System.Data.DataColumn dataColumn53;
+		private System.Data.DataColumn dataColumn63;
+		private System.Data.DataColumn dataColumn64;
+		private System.Data.DataColumn dataColumn65;
+		private System.Data.DataColumn dataColumn66;
+		private System.Data.DataColumn dataColumn71;
+		private System.Data.DataColumn dataColumn75;
+		private System.Data.DataColumn dataColumn50;
+		private System.Data.DataColumn dataColumn51;
+		private Infragistics.Win.UltraWinToolbars.UltraToolbarsManager ultlbrmSYWT;
+		private System.Windows.Forms.Panel panel1;
+		private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _panel1_Toolbars_Dock_Area_Left;
+		private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _panel1_Toolbars_Dock_Area_Right;
+		private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _panel1_Toolbars_Dock_Area_Top;
+		private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _panel1_Toolbars_Dock_Area_Bottom;
+		private Infragistics.Win.UltraWinTabControl.UltraTabControl ultabSYWT;
+		private Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage ultraTabSharedControlsPage1;
+		private System.Data.DataSet dataSet1;
+		private System.Data.DataColumn dataColumn49;
+		private System.Windows.Forms.Timer timeFYTZ;
+		private Infragistics.Win.UltraWinDock.UltraDockManager ultraDockManager1;
+		private Infragistics.Win.UltraWinDock.UnpinnedTabArea _FrmBaseUnpinnedTabAreaLeft;
+		private Infragistics.Win.UltraWinDock.UnpinnedTabArea _FrmBaseUnpinnedTabAreaRight;
+		private Infragistics.Win.UltraWinDock.UnpinnedTabArea _FrmBaseUnpinnedTabAreaTop;
+		private Infragistics.Win.UltraWinDock.UnpinnedTabArea _FrmBaseUnpinnedTabAreaBottom;
+		private Infragistics.Win.UltraWinDock.AutoHideControl _FrmBaseAutoHideControl;
+		private Infragistics.Win.UltraWinDock.WindowDockingArea windowDockingArea1;
+		private Infragistics.Win.UltraWinDock.DockableWindow dockableWindow1;
+		private Infragistics.Win.UltraWinDock.WindowDockingArea windowDockingArea2;
+		private Infragistics.Win.UltraWinDock.DockableWindow dockableWindow2;
+
+		private string strCX = "";
+		private string TableName = "";
+		private string strPLID = "";
+		private string strBHInfo = "";
+		private string strCXInfo = "";
+		private string strWTBH = "";
+		private string strWTBH_Query = "";
+		private string strBH = "";
+		private string strBH_Detail = "";
+		private string strXH_Detail = "";
+		private string strCBID = "";
+		private string sUserName = "";
+		private int intLoad = 0;
+		private bool bAdds = false;
+		private string[] CBIDList;
+		private string[] HeightList;
+		private string[] PHList;
+		private string[] LuNoList;
+		private string[] RCLHList;
 	}	
 }

@@ -7,7 +7,7 @@ using Core.Mes.ClientFrameWork;
 
 namespace Core.TelreNex.Client.ZLGL.Common
 {
-    public partial class frmShiYangWeiTuo : Core.Mes.ClientFrameWork.frmStyleBase
+    public partial class frmShiYangWeiTuo : frmStyleBase
     {
         /// <summary>
         /// 获得检验的表名

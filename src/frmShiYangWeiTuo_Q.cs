@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
+using Excel = Microsoft.Office.Interop.Excel;
 using System.Data;
 
 namespace Core.TelreNex.Client.ZLGL.Common

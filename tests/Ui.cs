@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Core.Mes.ClientFrameWork;
+using Core.TelreNex.Client.ZLGL.Common;
+
+namespace ZLGL.Tests
+{
+	/// <summary>
+	/// Runs the screens on one UI thread and answers their modal boxes as a user would: message boxes
+	/// are recorded and answered from Answers (Yes/OK when empty), other dialogs go to OnDialog.
+	/// </summary>
+	public static class Ui
+	{
+		private static readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
+		private static readonly FieldInfo boxText = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic).GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+		public static readonly List<string> Messages = new List<string>();
+		public static readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
+		public static Action<Form> OnDialog;
+		private static bool busy;
+
+		static Ui()
+		{
+			Thread t = new Thread(() => { foreach (Action a in queue.GetConsumingEnumerable()) a(); });
+			t.IsBackground = true;
+			t.SetApartmentState(ApartmentState.STA);
+			t.Start();
+			Run(() =>
+			{
+				System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+				timer.Interval = 50;
+				timer.Tick += delegate { Answer(); };
+				timer.Start();
+			});
+		}
+
+		/// <summary>Runs body on the UI thread and waits for it; its exceptions are rethrown here.</summary>
+		public static void Run(Action body)
+		{
+			Exception error = null;
+			ManualResetEvent done = new ManualResetEvent(false);
+			queue.Add(() =>
+			{
+				try { body(); } catch (Exception ex) { error = ex; }
+				done.Set();
+			});
+			done.WaitOne();
+			if (error != null) throw new Exception(error.Message, error);
+		}
+
+		/// <summary>Opens a screen as the start does, with its Load run, and clears the recorded messages.</summary>
+		public static T Open<T>(params string[] args) where T : Form
+		{
+			T fm = null;
+			Run(() =>
+			{
+				fm = (T)(Form)Program.CreateScreen(args);
+				fm.Show();
+				Application.DoEvents();
+			});
+			Messages.Clear();
+			return fm;
+		}
+
+		private static void Answer()
+		{
+			if (busy) return;
+			busy = true;
+			try
+			{
+				foreach (Form f in new List<Form>(GetOpenForms()))
+				{
+					if (!f.Modal || !f.Visible) continue;
+					if (boxText.DeclaringType.IsInstanceOfType(f))
+					{
+						Messages.Add((string)boxText.GetValue(f));
+						f.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.Yes;
+					}
+					else if (OnDialog != null)
+						OnDialog(f);
+				}
+			}
+			finally { busy = false; }
+		}
+
+		private static IEnumerable<Form> GetOpenForms()
+		{
+			foreach (Form f in Application.OpenForms) yield return f;
+		}
+	}
+}

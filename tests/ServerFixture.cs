@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.IO;
 using Core.TelreNex.Server;
 using Npgsql;
@@ -20,7 +21,7 @@ namespace ZLGL.Tests
 			{
 				if (started) return;
 				Reset();
-				ServerProgram.Start(8799);
+				ServerProgram.Start(new Uri(ConfigurationManager.AppSettings["ZlOperation"]).Port);
 				started = true;
 			}
 		}

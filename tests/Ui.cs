@@ -22,24 +22,27 @@ namespace ZLGL.Tests
 		public static Action<Form> OnDialog;
 		private static bool busy;
 
-		static Ui()
+		private static Thread thread;
+
+		private static void Start()
 		{
-			Thread t = new Thread(() => { foreach (Action a in queue.GetConsumingEnumerable()) a(); });
-			t.IsBackground = true;
-			t.SetApartmentState(ApartmentState.STA);
-			t.Start();
-			Run(() =>
+			thread = new Thread(() =>
 			{
 				System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
 				timer.Interval = 50;
 				timer.Tick += delegate { Answer(); };
 				timer.Start();
+				foreach (Action a in queue.GetConsumingEnumerable()) a();
 			});
+			thread.IsBackground = true;
+			thread.SetApartmentState(ApartmentState.STA);
+			thread.Start();
 		}
 
 		/// <summary>Runs body on the UI thread and waits for it; its exceptions are rethrown here.</summary>
 		public static void Run(Action body)
 		{
+			lock (queue) if (thread == null) Start();
 			Exception error = null;
 			ManualResetEvent done = new ManualResetEvent(false);
 			queue.Add(() =>
@@ -63,6 +66,45 @@ namespace ZLGL.Tests
 			});
 			Messages.Clear();
 			return fm;
+		}
+
+		/// <summary>A control or state field of a screen, by its name in the screen's code.</summary>
+		public static T Get<T>(object form, string name)
+		{
+			for (Type t = form.GetType(); t != null; t = t.BaseType)
+			{
+				FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+				if (f != null) return (T)f.GetValue(form);
+			}
+			throw new ArgumentException(name);
+		}
+
+		/// <summary>Clicks the toolbar button of the tool with this key, as a user does.</summary>
+		public static void Tool(Control parent, string key)
+		{
+			foreach (Control c in parent.Controls)
+			{
+				ToolStrip strip = c as ToolStrip;
+				if (strip != null && strip.Items.ContainsKey(key))
+				{
+					strip.Items[key].PerformClick();
+					return;
+				}
+				if (c.HasChildren) Tool(c, key);
+			}
+		}
+
+		/// <summary>Presses the mouse on a control (a grid's MouseDown), as a user does.</summary>
+		public static void MouseDown(Control c)
+		{
+			typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+		}
+
+		/// <summary>Handles the next other modal dialog once.</summary>
+		public static void OnNextDialog(Action<Form> handler)
+		{
+			OnDialog = f => { OnDialog = null; handler(f); };
 		}
 
 		private static void Answer()

@@ -11,7 +11,7 @@ namespace Core.Mes.ClientFrameWork
 	/// </summary>
 	public interface IRemoteService
 	{
-		object ExecuteMethod(string className, string methodName, object[] args);
+		object ExecuteMethod(string className, string methodName, object[] args, ref string message);
 	}
 
 	/// <summary>
@@ -41,7 +41,7 @@ namespace Core.Mes.ClientFrameWork
 					ChannelServices.RegisterChannel(new TcpClientChannel(props, null), false);
 				}
 				IRemoteService remote = (IRemoteService)Activator.GetObject(typeof(IRemoteService), ConfigurationManager.AppSettings[service]);
-				return remote.ExecuteMethod(className, methodName, args);
+				return remote.ExecuteMethod(className, methodName, args, ref err);
 			}
 			catch (Exception ex)
 			{

@@ -25,20 +25,33 @@ namespace Core.TelreNex.Server
 
 		public override object InitializeLifetimeService() { return null; }
 
-		public object ExecuteMethod(string className, string methodName, object[] args)
+		/// <summary>A method may take one more parameter than the call's args, a ref string: what it
+		/// writes there comes back in message, as the client's err.</summary>
+		public object ExecuteMethod(string className, string methodName, object[] args, ref string message)
 		{
 			Type type = typeof(ServiceHost).Assembly.GetType(className);
 			if (type == null || type.Namespace != ns)
 				throw new Exception("未找到服务类 " + className);
 			MethodInfo method = null;
 			foreach (MethodInfo m in type.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static))
-				if (m.Name == methodName && m.GetParameters().Length == args.Length)
+				if (m.Name == methodName && (m.GetParameters().Length == args.Length
+					|| m.GetParameters().Length == args.Length + 1 && m.GetParameters()[args.Length].ParameterType.IsByRef))
 					method = m;
 			if (method == null)
 				throw new Exception("未找到方法 " + className + "." + methodName);
+			object[] call = args;
+			if (method.GetParameters().Length > args.Length)
+			{
+				call = new object[args.Length + 1];
+				args.CopyTo(call, 0);
+				call[args.Length] = message;
+			}
 			try
 			{
-				return method.Invoke(method.IsStatic ? null : Activator.CreateInstance(type), args);
+				object result = method.Invoke(method.IsStatic ? null : Activator.CreateInstance(type), call);
+				if (call != args)
+					message = (string)call[args.Length];
+				return result;
 			}
 			catch (TargetInvocationException ex)
 			{

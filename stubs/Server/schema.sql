@@ -104,5 +104,57 @@ CREATE TABLE sys_operatehistory (id serial PRIMARY KEY, loginname varchar, ip va
 -- == end section C2 ==
 
 -- == section: consignments, re-sample commissions, retest notices (server helper C1) ==
+-- Oracle compares substr(<date>,1,10) with to_date(...) as a day; the retest notices' where text does that.
+CREATE OR REPLACE FUNCTION substr(timestamp, integer, integer) RETURNS date LANGUAGE sql IMMUTABLE
+ AS $$ SELECT substr(to_char($1, 'YYYY-MM-DD HH24:MI:SS'), $2, $3)::date $$;
+
+-- Sample consignments: WTBH = prefix (LXHB1: LX mechanical / JX inspection + line) + yyyymmdd + 3-digit sequence.
+-- SENDER the registering user, REGISTER the sample carrier; accepted once the lab has RECEIVETIME; BZ 未发送/已发送.
+DROP TABLE IF EXISTS lh_sample_consign_main, lh_sample_consign_detail CASCADE;
+CREATE TABLE lh_sample_consign_main (wtbh varchar PRIMARY KEY, sendtime timestamp, duty_c varchar, duty_b varchar, sender varchar,
+ receiver varchar, receivetime timestamp, register varchar, bz varchar DEFAULT '未发送');
+-- Details: block, sampling type (4002/4201/4301 code), S_TYPE part (4022 code), test item codes/names ';'-separated,
+-- MUIPHYTEST code#count;..., IMPACTNEEDD '1'/'0', ISELIGIBLE 合格/不合格 from the lab.
+CREATE TABLE lh_sample_consign_detail (wtbh varchar, xh int, pid_mb_cb_id varchar, samplingtype varchar, steelname varchar,
+ height_dia varchar, allphytestnames varchar, samplenumcount int, memo varchar, receivememo varchar, iseligible varchar,
+ allphytestcodes varchar, smeltingid varchar, minheight numeric, maxheight numeric, impactneedd varchar DEFAULT '0',
+ muiphytest varchar, s_type varchar, heatprocessno varchar, PRIMARY KEY (wtbh, xh));
+INSERT INTO lh_sample_consign_main VALUES
+('LXHB1' || to_char(current_date, 'YYYYMMDD') || '001', current_date + interval '8 hours', '白班', '甲班', 'zj001', 'lm002', current_date + interval '9 hours', '张军', '已发送'),
+('LXHB1' || to_char(current_date, 'YYYYMMDD') || '002', current_date + interval '10 hours', '白班', '甲班', 'zj001', NULL, NULL, '张军', '未发送'),
+('LXZB1' || to_char(current_date, 'YYYYMMDD') || '001', current_date + interval '10 hours', '白班', '乙班', 'wq003', NULL, NULL, '王强', '未发送');
+INSERT INTO lh_sample_consign_detail (wtbh, xh, pid_mb_cb_id, samplingtype, steelname, height_dia, allphytestnames, samplenumcount,
+ memo, receivememo, iseligible, allphytestcodes, smeltingid, minheight, maxheight, impactneedd, muiphytest, s_type, heatprocessno) VALUES
+('LXHB1' || to_char(current_date, 'YYYYMMDD') || '001', 1, 'H5-00101.1', '400201', 'AH36;', '20', '拉伸;冲击', 2, NULL, '试样完好', '合格', '40082001;40083001', '5A00101', 18, 23, '1', '40083001#3', '402204', 'RC0001'),
+('LXHB1' || to_char(current_date, 'YYYYMMDD') || '001', 2, 'H5-00090.1', '400201', 'Q235B;', '16', '拉伸', 1, NULL, '延伸率低', '不合格', '40082001', '5A00090', 14, 19, '0', NULL, '402204', '000000'),
+('LXHB1' || to_char(current_date, 'YYYYMMDD') || '002', 1, 'H5-00102.1', '400201', 'Q345B;', '30', '拉伸;弯曲', 2, '加急', NULL, NULL, '40082001;40082002', '5A00102', 28, 33, '0', NULL, '402201', 'RC0002'),
+('LXZB1' || to_char(current_date, 'YYYYMMDD') || '001', 1, 'Z5-00201.1', '420101', 'DH36;', '12', '拉伸;冲击', 2, NULL, NULL, NULL, '40082001;40083001', '5B00201', 10, 15, '1', NULL, '402204', '000000');
+
+-- Test items a steel of a line needs (the consignment screen's automatic choice).
+DROP TABLE IF EXISTS lh_phytest_require CASCADE;
+CREATE TABLE lh_phytest_require (plid varchar, steelname varchar, phycode varchar, PRIMARY KEY (plid, steelname, phycode));
+INSERT INTO lh_phytest_require VALUES ('4001HB1','AH36','40082001'),('4001HB1','AH36','40083001'),('4001HB1','Q345B','40082001'),
+('4001HB1','Q345B','40082002'),('4001HB1','Q235B','40082001'),('4001ZB1','DH36','40082001'),('4001ZB1','DH36','40083001'),
+('4001GX1','SWRH82B','40082001'),('4001GX1','SWRH82B','40084001'),('4001GX2','SWRH82B','40082001'),('4001GX2','SWRH82B','40084003');
+
+-- Re-sample commissions (补样委托) of a line: QUALITYINCEPTSIGN '1' received by the sample room, else '0'.
+DROP TABLE IF EXISTS lh_sample_addconsign CASCADE;
+CREATE TABLE lh_sample_addconsign (id serial PRIMARY KEY, plid varchar, qualityinceptsign varchar DEFAULT '0', applyer varchar,
+ applytime timestamp, rollnumber varchar, billetid varchar, steeltype varchar, recheckcontent varchar);
+INSERT INTO lh_sample_addconsign (plid, applyer, applytime, rollnumber, billetid, steeltype, recheckcontent) VALUES
+('4001HB1','lm002',current_date + interval '9 hours','H5-00090','H5-00090.1','Q235B','拉伸不合，补取拉伸2个'),
+('4001ZB1','lm002',current_date + interval '9 hours','Z5-00201','Z5-00201.2','DH36','冲击补样3个'),
+('4001GX1','lm002',current_date + interval '9 hours','X1-00301','X1-00301.1','SWRH82B','拉伸补样'),
+('4001GX2','lm002',current_date + interval '9 hours','X2-00401','X2-00401.1','SWRH82B','脱碳层补样');
+
+-- Retest notices (复样通知) of a line; open until AFFIRMER (left NULL) confirms.
+DROP TABLE IF EXISTS lh_retest_msg CASCADE;
+CREATE TABLE lh_retest_msg (pkey serial PRIMARY KEY, ori_cbid varchar, messagecontent varchar, sender varchar, sendtime timestamp,
+ affirmer varchar, affirmtime timestamp, plid varchar);
+INSERT INTO lh_retest_msg (ori_cbid, messagecontent, sender, sendtime, plid) VALUES
+('H5-00090.1','H5-00090.1 拉伸不合格，请取复样','lm002',current_date + interval '9 hours','4001HB1'),
+('Z5-00201.1','Z5-00201.1 冲击单值低，请取复样','lm002',current_date + interval '9 hours','4001ZB1'),
+('X1-00301.1','X1-00301.1 面缩率低，请取复样','lm002',current_date + interval '9 hours','4001GX1'),
+('X2-00401.1','X2-00401.1 脱碳层超标，请取复样','lm002',current_date + interval '9 hours','4001GX2');
 
 -- == end section C1 ==

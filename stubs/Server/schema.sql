@@ -135,7 +135,8 @@ DROP TABLE IF EXISTS lh_phytest_require CASCADE;
 CREATE TABLE lh_phytest_require (plid varchar, steelname varchar, phycode varchar, PRIMARY KEY (plid, steelname, phycode));
 INSERT INTO lh_phytest_require VALUES ('4001HB1','AH36','40082001'),('4001HB1','AH36','40083001'),('4001HB1','Q345B','40082001'),
 ('4001HB1','Q345B','40082002'),('4001HB1','Q235B','40082001'),('4001ZB1','DH36','40082001'),('4001ZB1','DH36','40083001'),
-('4001GX1','SWRH82B','40082001'),('4001GX1','SWRH82B','40084001'),('4001GX2','SWRH82B','40082001'),('4001GX2','SWRH82B','40084003');
+('4001GX1','SWRH82B','40082001'),('4001GX1','SWRH82B','40084001'),('4001GX2','SWRH82B','40082001'),('4001GX2','SWRH82B','40084003'),
+('4001GX2','SWRH82B','40090101');
 
 -- Re-sample commissions (补样委托) of a line: QUALITYINCEPTSIGN '1' received by the sample room, else '0'.
 DROP TABLE IF EXISTS lh_sample_addconsign CASCADE;

@@ -211,13 +211,22 @@ namespace Core.TelreNex.Client.ZLGL.Common
 
 		private void ultraGrid1_InitializeRow(object sender, InitializeRowEventArgs e)
 		{
-			if (!e.ReInitialize && e.Row.Cells["SAMPLINGTYPE"].Text == "")
+			if (e.ReInitialize)
+				return;
+			if (e.Row.Cells["STORAGESTATUS"].Value.ToString() == "501601")
+				e.Row.Cells["STORAGESTATUS"].Appearance.ForeColor = Color.Red;
+			if (e.Row.Cells["DETERMINANTSTATE"].Value.ToString() == "500301")
+				e.Row.Cells["DETERMINANTSTATE"].Appearance.ForeColor = Color.Red;
+			if (e.Row.Cells["SAMPLINGTYPE"].Text == "")
 				e.Row.Cells["SAMPLINGTYPE"].Appearance.BackColor = Color.Yellow;
 		}
 
 		private void chkAllowSort_CheckedChanged(object sender, EventArgs e)
 		{
 			ultraGrid1.DisplayLayout.Override.HeaderClickAction = chkAllowSort.Checked ? HeaderClickAction.SortMulti : HeaderClickAction.Default;
+			if (!chkAllowSort.Checked)
+				foreach (UltraGridColumn col in ultraGrid1.DisplayLayout.Bands[0].Columns)
+					col.SortIndicator = SortIndicator.None;
 		}
 
 		private void rdbtnOne_CheckedChanged(object sender, EventArgs e)

@@ -263,7 +263,7 @@ namespace Infragistics.Win.UltraWinGrid
         void ShowActive()
         {
             int p;
-            if (active == null || !pos.TryGetValue(active, out p) || dgv.ColumnCount == 0) return;
+            if (active == null || !pos.TryGetValue(active, out p) || dgv.ColumnCount == 0 || (dgv.CurrentCell != null && dgv.CurrentCell.RowIndex == p)) return;
             syncing = true;
             try { dgv.CurrentCell = dgv.Rows[p].Cells[0]; } catch (Exception) { } finally { syncing = false; }
         }

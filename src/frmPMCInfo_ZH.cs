@@ -26,16 +26,15 @@ namespace Core.TelreNex.Client.ZLGL.Common
 		private CheckBox chkS_OrderSteel;
 		private CheckBox chkS_Height;
 		private DataTable dtOriData;
-		private int[] iQueryTypes;
 
 		/// <summary>
 		/// 需要的锭选择传出的信息
 		/// </summary>
 		public Globals.PMCInfo OutInfo;
 
+		/// <param name="queryTypes">the caller's query types ({1, 2}); the chooser offers both ways, by time and by block number</param>
 		public frmPMCInfo_ZH(int[] queryTypes, string key, string text)
 		{
-			iQueryTypes = queryTypes;
 			InitializeComponent();
 			this.Key = key;
 			this.Text = text + " - 板块记录选择";

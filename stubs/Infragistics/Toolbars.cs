@@ -172,7 +172,7 @@ namespace Infragistics.Win.UltraWinToolbars
                     if (area != null)
                     {
                         area.Dock = DockStyle.Top;
-                        bar.Strip.Dock = DockStyle.Fill;
+                        bar.Strip.Dock = DockStyle.Top;
                         area.Controls.Add(bar.Strip);
                     }
                     else

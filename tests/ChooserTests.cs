@@ -79,11 +79,10 @@ namespace ZLGL.Tests
 			});
 			Ui.Run(() =>
 			{
-				UltraTabControl tabs = Ui.Get<UltraTabControl>(fm, "ultabSYWT");
-				tabs.SelectedTab = tabs.Tabs[2]; // 编辑试样委托单 (Tabs[1] is the hidden main-record tab)
+				Ui.Tab(fm, 2);
 				Ui.MouseDown(Ui.Get<UltraGrid>(fm, "ulgridDetail"));
+				Ui.EditorButton(fm, "ultxtBH");
 				UltraTextEditor bh = Ui.Get<UltraTextEditor>(fm, "ultxtBH");
-				foreach (Control c in bh.Controls) if (c is Button) ((Button)c).PerformClick();
 				Assert.Equal(b1 + ";" + b2 + ";", bh.Text);
 				Assert.Equal(new[] { b1, b2 }, Ui.Get<string[]>(fm, "CBIDList"));
 				Assert.True(Ui.Get<bool>(fm, "bAdds"));

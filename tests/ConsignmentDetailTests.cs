@@ -33,8 +33,6 @@ namespace ZLGL.Tests
 		/// <summary>The line's seeded consignment 001 of today (HB1's is accepted).</summary>
 		private static string Accepted(string key) { return key.Substring(key.LastIndexOf('@') + 1) + DateTime.Today.ToString("yyyyMMdd") + "001"; }
 
-		private static T G<T>(Form f, string name) { return Ui.Get<T>(f, name); }
-
 		private static string Text(Form f, string name) { return Ui.Get<Control>(f, name).Text; }
 
 		private static string Join(Form f, params string[] names) { return string.Join("|", names.Select(n => Text(f, n))); }
@@ -45,22 +43,16 @@ namespace ZLGL.Tests
 			o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { e });
 		}
 
-		private static void Tab(Form fm, int i)
-		{
-			UltraTabControl tab = G<UltraTabControl>(fm, "ultabSYWT");
-			tab.SelectedTab = tab.Tabs[i];
-		}
-
 		/// <summary>The screen as the start opens it, a new consignment of its own added and chosen, the detail area shown.</summary>
 		private frmShiYangWeiTuo NewConsignment(string key)
 		{
 			frmShiYangWeiTuo fm = Ui.Open<frmShiYangWeiTuo>("frmShiYangWeiTuo", key);
 			Ui.Run(() =>
 			{
-				Tab(fm, 2);
-				Ui.MouseDown(G<UltraGrid>(fm, "ulgridMain"));
+				Ui.Tab(fm, 2);
+				Ui.MouseDown(Ui.Get<UltraGrid>(fm, "ulgridMain"));
 				Ui.Tool(fm, "tlbtnAdd");
-				Ui.MouseDown(G<UltraGrid>(fm, "ulgridDetail"));
+				Ui.MouseDown(Ui.Get<UltraGrid>(fm, "ulgridDetail"));
 			});
 			made.Add(Ui.Get<string>(fm, "strWTBH"));
 			Ui.Messages.Clear();
@@ -73,10 +65,10 @@ namespace ZLGL.Tests
 			frmShiYangWeiTuo fm = Ui.Open<frmShiYangWeiTuo>("frmShiYangWeiTuo", key);
 			Ui.Run(() =>
 			{
-				foreach (UltraGridRow r in G<UltraGrid>(fm, "ulgridQuery").Rows)
+				foreach (UltraGridRow r in Ui.Get<UltraGrid>(fm, "ulgridQuery").Rows)
 					if (r.Cells[0].Value.ToString() == wtbh) r.Activate();
-				Tab(fm, 2);
-				Ui.MouseDown(G<UltraGrid>(fm, "ulgridDetail"));
+				Ui.Tab(fm, 2);
+				Ui.MouseDown(Ui.Get<UltraGrid>(fm, "ulgridDetail"));
 			});
 			Ui.Messages.Clear();
 			return fm;
@@ -84,7 +76,7 @@ namespace ZLGL.Tests
 
 		private static void TypeBlock(Form fm, string block)
 		{
-			Control bh = G<Control>(fm, "ultxtBH");
+			Control bh = Ui.Get<Control>(fm, "ultxtBH");
 			bh.Text = block;
 			Raise(bh, "OnKeyDown", new KeyEventArgs(Keys.Enter));
 		}
@@ -92,9 +84,9 @@ namespace ZLGL.Tests
 		/// <summary>Part, sample count and the suggested test items for the block in the editor.</summary>
 		private static void Prepare(Form fm, string part, int count)
 		{
-			G<UltraComboEditor>(fm, "ulcmeBWDM").Value = part;
-			G<UltraNumericEditor>(fm, "ulnedtSYS").Value = count;
-			G<Button>(fm, "btnCheckItem").PerformClick();
+			Ui.Get<UltraComboEditor>(fm, "ulcmeBWDM").Value = part;
+			Ui.Get<UltraNumericEditor>(fm, "ulnedtSYS").Value = count;
+			Ui.Get<Button>(fm, "btnCheckItem").PerformClick();
 		}
 
 		/// <summary>Clicks a tool and returns the last message box text it showed ("" none).</summary>
@@ -112,7 +104,7 @@ namespace ZLGL.Tests
 
 		private static string Checked(Form fm)
 		{
-			ListView items = G<ListView>(fm, "lvwJYXM");
+			ListView items = Ui.Get<ListView>(fm, "lvwJYXM");
 			string s = "";
 			foreach (ListViewItem i in items.CheckedItems) s += (s == "" ? "" : ";") + i.Text;
 			return s;
@@ -135,7 +127,7 @@ namespace ZLGL.Tests
 				Assert.Equal(fields, Join(fm, Fields));
 				Assert.Contains("合同号：" + pact, Text(fm, "ultxtAlphy"));
 				Ui.Get<Control>(fm, "ultxtBH").Text = block.Substring(0, 3) + "99999.1";
-				G<Button>(fm, "btn_brush").PerformClick();
+				Ui.Get<Button>(fm, "btn_brush").PerformClick();
 				Assert.Equal("|||||", Join(fm, Fields));
 				Assert.Equal("", Text(fm, "ultxtAlphy"));
 				fm.Close();
@@ -151,11 +143,11 @@ namespace ZLGL.Tests
 			frmShiYangWeiTuo fm = Seeded(key, Accepted(key));
 			Ui.Run(() =>
 			{
-				G<UltraGrid>(fm, "ulgridDetail").Rows[0].Activate();
+				Ui.Get<UltraGrid>(fm, "ulgridDetail").Rows[0].Activate();
 				Assert.Equal(fields, Join(fm, "ultxtBH", "ultxtPaiHao", "ultxtGuiGe", "ultxtSmeltingID", "ultxtMinHeight", "ultxtMaxHeight"));
 				Assert.Contains("合同号：HT2024-001", Text(fm, "ultxtAlphy"));
 				Assert.Equal(items, Checked(fm));
-				DataTable mul = G<DataSet>(fm, "dataSet2").Tables[0];
+				DataTable mul = Ui.Get<DataSet>(fm, "dataSet2").Tables[0];
 				Assert.Equal(multi, mul.Rows.Count == 0 ? "" : mul.Rows[0]["CODE_"].ToString());
 				fm.Close();
 			});
@@ -167,8 +159,8 @@ namespace ZLGL.Tests
 		{
 			Ui.OnNextDialog(f =>
 			{
-				G<RadioButton>(f, "rdbtnAll").Checked = true;
-				foreach (UltraGridRow r in G<UltraGrid>(f, "ultraGrid1").Rows)
+				Ui.Get<RadioButton>(f, "rdbtnAll").Checked = true;
+				foreach (UltraGridRow r in Ui.Get<UltraGrid>(f, "ultraGrid1").Rows)
 					if (Array.IndexOf(blocks, r.Cells["BILLETID"].Value.ToString()) >= 0)
 					{
 						r.Selected = blocks.Length > 1;
@@ -176,8 +168,7 @@ namespace ZLGL.Tests
 					}
 				Ui.Tool(f, "tlbtnOK");
 			});
-			foreach (Control c in G<Control>(fm, "ultxtBH").Controls)
-				if (c is Button) ((Button)c).PerformClick();
+			Ui.EditorButton(fm, "ultxtBH");
 		}
 
 		[Theory]
@@ -219,35 +210,34 @@ namespace ZLGL.Tests
 				TypeBlock(fm, "H5-00102.1");
 				Prepare(fm, "402206", 2);
 				Assert.Equal("拉伸;弯曲", Checked(fm));
-				G<Button>(fm, "btnClearItem").PerformClick();
+				Ui.Get<Button>(fm, "btnClearItem").PerformClick();
 				Assert.Equal("", Checked(fm));
-				G<Button>(fm, "btnCheckItem").PerformClick();
-				G<ListView>(fm, "lvwJYXM").Items[0].Checked = true;
-				TabControl tabs = G<TabControl>(fm, "tabControl1");
+				Ui.Get<Button>(fm, "btnCheckItem").PerformClick();
+				Ui.Get<ListView>(fm, "lvwJYXM").Items[0].Checked = true;
+				TabControl tabs = Ui.Get<TabControl>(fm, "tabControl1");
 				tabs.SelectedIndex = 1;
-				DataTable mul = G<DataSet>(fm, "dataSet2").Tables[0];
+				DataTable mul = Ui.Get<DataSet>(fm, "dataSet2").Tables[0];
 				Assert.Equal("40082001;40082002", string.Join(";", mul.Select().Select(r => r["CODE_"].ToString())));
 				mul.Rows[0]["NUM_"] = 2;
 				tabs.SelectedIndex = 0;
-				Control steels = G<Control>(fm, "pnlSteelName");
-				foreach (Control c in G<Control>(fm, "ultxtPaiHao").Controls)
-					if (c is Button) ((Button)c).PerformClick();
+				Control steels = Ui.Get<Control>(fm, "pnlSteelName");
+				Ui.EditorButton(fm, "ultxtPaiHao");
 				Assert.True(steels.Visible);
-				ListView list = G<ListView>(fm, "lstvwSteelName");
+				ListView list = Ui.Get<ListView>(fm, "lstvwSteelName");
 				Assert.Equal("Q345B", list.CheckedItems[0].Text);
 				foreach (ListViewItem i in list.Items) i.Checked = true;
-				G<Button>(fm, "btnSetSteelOK").PerformClick();
+				Ui.Get<Button>(fm, "btnSetSteelOK").PerformClick();
 				foreach (ListViewItem i in list.Items) i.Checked = false;
-				G<Button>(fm, "btnSetSteelOK").PerformClick();
+				Ui.Get<Button>(fm, "btnSetSteelOK").PerformClick();
 				list.Items[0].Checked = list.Items[1].Checked = true;
-				G<Button>(fm, "btnSetSteelOK").PerformClick();
+				Ui.Get<Button>(fm, "btnSetSteelOK").PerformClick();
 				Assert.False(steels.Visible);
 				Assert.Equal(list.Items[0].Text + ";" + list.Items[1].Text + ";", Text(fm, "ultxtPaiHao"));
-				G<Button>(fm, "btnSetHeightRange").PerformClick();
-				Assert.True(G<Control>(fm, "pnlHeightRange").Visible);
-				G<ListBox>(fm, "lstbxHeightFix").SelectedIndex = 1;
-				G<Button>(fm, "btnSetHeightOK").PerformClick();
-				Assert.False(G<Control>(fm, "pnlHeightRange").Visible);
+				Ui.Get<Button>(fm, "btnSetHeightRange").PerformClick();
+				Assert.True(Ui.Get<Control>(fm, "pnlHeightRange").Visible);
+				Ui.Get<ListBox>(fm, "lstbxHeightFix").SelectedIndex = 1;
+				Ui.Get<Button>(fm, "btnSetHeightOK").PerformClick();
+				Assert.False(Ui.Get<Control>(fm, "pnlHeightRange").Visible);
 				Assert.Equal("28|32", Join(fm, "ultxtMinHeight", "ultxtMaxHeight"));
 			});
 			Assert.Equal(new[] { "至多只能选择3个牌号！", "请至少选择1个牌号！" }, Ui.Messages);
@@ -264,11 +254,11 @@ namespace ZLGL.Tests
 			frmShiYangWeiTuo fm = Ui.Open<frmShiYangWeiTuo>("frmShiYangWeiTuo", "ZLGL@HB1@LXHB1");
 			Ui.Run(() =>
 			{
-				G<UltraCheckEditor>(fm, "ulchkWTBH").Checked = true;
+				Ui.Get<UltraCheckEditor>(fm, "ulchkWTBH").Checked = true;
 				Ui.Get<Control>(fm, "ultxtZBBH_Q").Text = "LXHB1-NONE";
 				Ui.Tool(fm, "tlbtnQuery");
-				Tab(fm, 2);
-				Ui.MouseDown(G<UltraGrid>(fm, "ulgridDetail"));
+				Ui.Tab(fm, 2);
+				Ui.MouseDown(Ui.Get<UltraGrid>(fm, "ulgridDetail"));
 				TypeBlock(fm, "H5-00101.2");
 				Prepare(fm, "402202", 1);
 			});
@@ -287,16 +277,16 @@ namespace ZLGL.Tests
 				});
 				Assert.Equal(message, Press(fm, "tlbtnAdd"));
 			};
-			refused("H5-00101.2", "402202", f => G<UltraNumericEditor>(f, "ulnedtSYS").Value = 0, "试样数不能为0，请检查！");
-			refused("H5-00101.2", "402202", f => G<Button>(f, "btnClearItem").PerformClick(), "您输入的信息的不完整，请检查！");
-			refused("H5-00101.2", "402202", f => G<Control>(f, "ultxtPaiHao").Text = "", "您输入的信息的不完整，请检查！");
-			refused("H5-00101.2", "402202", f => G<Control>(f, "ultxtBH").Text = "H5-00101", "不能使用轧批号登记,请输入正确的块号(如：H7-00001.1)！");
-			refused("H5-00101.2", "402202", f => G<Control>(f, "ultxtBH").Text = "H5-99999.1", "系统中没有该块号的信息，所以无法对该块进行检验，请检查！");
+			refused("H5-00101.2", "402202", f => Ui.Get<UltraNumericEditor>(f, "ulnedtSYS").Value = 0, "试样数不能为0，请检查！");
+			refused("H5-00101.2", "402202", f => Ui.Get<Button>(f, "btnClearItem").PerformClick(), "您输入的信息的不完整，请检查！");
+			refused("H5-00101.2", "402202", f => Ui.Get<Control>(f, "ultxtPaiHao").Text = "", "您输入的信息的不完整，请检查！");
+			refused("H5-00101.2", "402202", f => Ui.Get<Control>(f, "ultxtBH").Text = "H5-00101", "不能使用轧批号登记,请输入正确的块号(如：H7-00001.1)！");
+			refused("H5-00101.2", "402202", f => Ui.Get<Control>(f, "ultxtBH").Text = "H5-99999.1", "系统中没有该块号的信息，所以无法对该块进行检验，请检查！");
 			Assert.Empty(Details(wtbh));
 			refused("H5-00101.2", "402202", null, "您确实要把编辑区域的试样委托单明细数据增加到系统中吗？");
 			Assert.Single(Details(wtbh));
 			refused("H5-00101.2", "402202", null, "该试样委托单中已有相同块号和取样类型的记录，请重新选择！");
-			refused("H5-00101.1", "402204", f => G<UltraComboEditor>(f, "ulcmeQYFL").Value = "400201", "已开过有相同的块号和取样类型、检验项目的委托单记录，请选择其他的块号、取样类型或检验项目！");
+			refused("H5-00101.1", "402204", f => Ui.Get<UltraComboEditor>(f, "ulcmeQYFL").Value = "400201", "已开过有相同的块号和取样类型、检验项目的委托单记录，请选择其他的块号、取样类型或检验项目！");
 			Ui.Run(() => fm.Close());
 			Assert.Single(Details(wtbh));
 
@@ -326,14 +316,14 @@ namespace ZLGL.Tests
 				});
 				Assert.EndsWith("吗？", Press(fm, "tlbtnAdd"));
 			}
-			UltraGrid grid = G<UltraGrid>(fm, "ulgridDetail");
+			UltraGrid grid = Ui.Get<UltraGrid>(fm, "ulgridDetail");
 			Ui.Run(() =>
 			{
 				grid.Rows[0].Activate();
 				grid.Rows[0].Cells["UCCHECK"].Value = true;
-				G<UltraNumericEditor>(fm, "ulnedtSYS").Value = 3;
-				G<UltraComboEditor>(fm, "ulcmeQYFL").Value = "420102";
-				G<Control>(fm, "ultxtBeiZhu").Text = "改样";
+				Ui.Get<UltraNumericEditor>(fm, "ulnedtSYS").Value = 3;
+				Ui.Get<UltraComboEditor>(fm, "ulcmeQYFL").Value = "420102";
+				Ui.Get<Control>(fm, "ultxtBeiZhu").Text = "改样";
 			});
 			Assert.EndsWith("吗？", Press(fm, "tlbtnEdit"));
 			Assert.Equal("3/420102/改样|1/420101/", string.Join("|", Db.Query("select samplenumcount, samplingtype, memo from lh_sample_consign_detail where wtbh = :p0 order by xh", wtbh)
@@ -349,7 +339,7 @@ namespace ZLGL.Tests
 
 			string accepted = Accepted("ZLGL@HB1@LXHB1");
 			fm = Seeded("ZLGL@HB1@LXHB1", accepted);
-			Ui.Run(() => G<UltraGrid>(fm, "ulgridDetail").Rows[0].Cells["UCCHECK"].Value = true);
+			Ui.Run(() => Ui.Get<UltraGrid>(fm, "ulgridDetail").Rows[0].Cells["UCCHECK"].Value = true);
 			Assert.Equal("该试样委托单已经验收，不能再修改！", Press(fm, "tlbtnEdit"));
 			Assert.Equal("该试样委托单已经验收，不能删除！", Press(fm, "tlbtnDelete"));
 			Ui.Run(() => fm.Close());
@@ -362,15 +352,15 @@ namespace ZLGL.Tests
 			int id = Convert.ToInt32(Db.Scalar("insert into lh_sample_addconsign (plid, applyer, applytime, rollnumber, billetid, steeltype, recheckcontent)"
 				+ " values ('4001GX1', 'lm002', now(), 'X1-00301', 'X1-00301.2', 'SWRH82B', '顶锻补样') returning id"));
 			frmShiYangWeiTuo fm = Ui.Open<frmShiYangWeiTuo>("frmShiYangWeiTuo", "ZLGL@GX1@LXGX1");
-			UltraGrid grid = G<UltraGrid>(fm, "ulgridBYWT");
+			UltraGrid grid = Ui.Get<UltraGrid>(fm, "ulgridBYWT");
 			string rows = null;
 			Func<int, string> query = state =>
 			{
 				Ui.Run(() =>
 				{
-					Tab(fm, 3);
-					G<UltraCheckEditor>(fm, "ulchkJSQK").Checked = true;
-					G<UltraComboEditor>(fm, "ulcmeJSQK").SelectedIndex = state;
+					Ui.Tab(fm, 3);
+					Ui.Get<UltraCheckEditor>(fm, "ulchkJSQK").Checked = true;
+					Ui.Get<UltraComboEditor>(fm, "ulcmeJSQK").SelectedIndex = state;
 					Ui.Tool(fm, "tlbtnQuery");
 					rows = string.Join(",", grid.Rows.Select(r => r.Cells["BILLETID"].Text + r.Cells[1].Text));
 				});
@@ -387,8 +377,8 @@ namespace ZLGL.Tests
 			Assert.Equal("X1-00301.2已接收", query(1));
 			Ui.Run(() =>
 			{
-				G<UltraDateTimeEditor>(fm, "uldteSQSJ_S").Value = DateTime.Today.AddDays(-3);
-				G<UltraDateTimeEditor>(fm, "uldteSQSJ_E").Value = DateTime.Today.AddDays(-2);
+				Ui.Get<UltraDateTimeEditor>(fm, "uldteSQSJ_S").Value = DateTime.Today.AddDays(-3);
+				Ui.Get<UltraDateTimeEditor>(fm, "uldteSQSJ_E").Value = DateTime.Today.AddDays(-2);
 			});
 			Assert.Equal("", query(0));
 			Ui.Run(() => fm.Close());
@@ -399,18 +389,18 @@ namespace ZLGL.Tests
 		public void RetestNoticeIsConfirmedAndTheTimerColoursItsTab()
 		{
 			frmShiYangWeiTuo fm = Ui.Open<frmShiYangWeiTuo>("frmShiYangWeiTuo", "ZLGL@GX2@JXGX2");
-			UltraGrid grid = G<UltraGrid>(fm, "ulgridFYTZ");
+			UltraGrid grid = Ui.Get<UltraGrid>(fm, "ulgridFYTZ");
 			UltraTab tab = null;
 			Ui.Run(() =>
 			{
-				tab = G<UltraTabControl>(fm, "ultabSYWT").Tabs[4];
-				Raise(G<Timer>(fm, "timeFYTZ"), "OnTick", EventArgs.Empty);
+				tab = Ui.Get<UltraTabControl>(fm, "ultabSYWT").Tabs[4];
+				Raise(Ui.Get<Timer>(fm, "timeFYTZ"), "OnTick", EventArgs.Empty);
 				Assert.Equal(Color.Red, tab.Appearance.BackColor);
-				Tab(fm, 4);
-				G<UltraDateTimeEditor>(fm, "uldteFYTZ_S").Value = DateTime.Today;
-				G<UltraDateTimeEditor>(fm, "uldteFYTZ_E").Value = DateTime.Today;
-				G<UltraCheckEditor>(fm, "ulchkFYSJ").Checked = true;
-				G<UltraComboEditor>(fm, "ulcmeFYJS").SelectedIndex = 2;
+				Ui.Tab(fm, 4);
+				Ui.Get<UltraDateTimeEditor>(fm, "uldteFYTZ_S").Value = DateTime.Today;
+				Ui.Get<UltraDateTimeEditor>(fm, "uldteFYTZ_E").Value = DateTime.Today;
+				Ui.Get<UltraCheckEditor>(fm, "ulchkFYSJ").Checked = true;
+				Ui.Get<UltraComboEditor>(fm, "ulcmeFYJS").SelectedIndex = 2;
 				Ui.Tool(fm, "tlbtnQuery");
 				Assert.Equal("X2-00401.1", grid.Rows.Single().Cells["ORI_CBID"].Text);
 				grid.Rows[0].Activate();

@@ -118,8 +118,7 @@ namespace ZLGL.Tests
 			frmShiYangWeiTuo fm = Ui.Open<frmShiYangWeiTuo>("frmShiYangWeiTuo", key);
 			Ui.Run(() =>
 			{
-				UltraTabControl tabs = Ui.Get<UltraTabControl>(fm, "ultabSYWT");
-				tabs.SelectedTab = tabs.Tabs[2];
+				Ui.Tab(fm, 2);
 				Ui.MouseDown(Ui.Get<UltraGrid>(fm, "ulgridMain"));
 			});
 			return fm;

@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Core.Mes.ClientFrameWork;
 using Core.TelreNex.Client.ZLGL.Common;
+using Infragistics.Win.UltraWinTabControl;
 
 namespace ZLGL.Tests
 {
@@ -92,6 +93,20 @@ namespace ZLGL.Tests
 				}
 				if (c.HasChildren) Tool(c, key);
 			}
+		}
+
+		/// <summary>Selects tab i of the screen's tab control ultabSYWT (2 is 编辑试样委托单; 1 is the hidden main-record tab).</summary>
+		public static void Tab(Form fm, int i)
+		{
+			UltraTabControl tabs = Get<UltraTabControl>(fm, "ultabSYWT");
+			tabs.SelectedTab = tabs.Tabs[i];
+		}
+
+		/// <summary>Clicks the editor button of the text editor with this name.</summary>
+		public static void EditorButton(Form fm, string editor)
+		{
+			foreach (Control c in Get<Control>(fm, editor).Controls)
+				if (c is Button) ((Button)c).PerformClick();
 		}
 
 		/// <summary>Presses the mouse on a control (a grid's MouseDown), as a user does.</summary>

@@ -77,13 +77,10 @@ namespace Infragistics.Win.UltraWinDock
         }
     }
 
-    public class DockablePanesCollection : IEnumerable<DockablePaneBase>
+    public class DockablePanesCollection : OwnedCollection<DockablePaneBase>
     {
-        readonly List<DockablePaneBase> list = new List<DockablePaneBase>();
         readonly DockAreaPane owner;
         internal DockablePanesCollection(DockAreaPane owner) { this.owner = owner; }
-        public int Count { get { return list.Count; } }
-        public DockablePaneBase this[int i] { get { return list[i]; } }
         public void AddRange(DockablePaneBase[] panes)
         {
             foreach (var p in panes)
@@ -94,17 +91,12 @@ namespace Infragistics.Win.UltraWinDock
             }
             owner.Changed();
         }
-        public IEnumerator<DockablePaneBase> GetEnumerator() { return list.GetEnumerator(); }
-        IEnumerator IEnumerable.GetEnumerator() { return list.GetEnumerator(); }
     }
 
-    public class DockAreasCollection : IEnumerable<DockAreaPane>
+    public class DockAreasCollection : OwnedCollection<DockAreaPane>
     {
-        readonly List<DockAreaPane> list = new List<DockAreaPane>();
         readonly UltraDockManager owner;
         internal DockAreasCollection(UltraDockManager owner) { this.owner = owner; }
-        public int Count { get { return list.Count; } }
-        public DockAreaPane this[int i] { get { return list[i]; } }
         public void AddRange(DockAreaPane[] areas)
         {
             foreach (var a in areas)
@@ -115,8 +107,6 @@ namespace Infragistics.Win.UltraWinDock
                 a.Changed();
             }
         }
-        public IEnumerator<DockAreaPane> GetEnumerator() { return list.GetEnumerator(); }
-        IEnumerator IEnumerable.GetEnumerator() { return list.GetEnumerator(); }
     }
 
     /// <summary>All control panes of all dock areas, in order.</summary>

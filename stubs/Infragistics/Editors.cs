@@ -28,16 +28,11 @@ namespace Infragistics.Win.UltraWinEditors
 
     public delegate void EditorButtonEventHandler(object sender, EditorButtonEventArgs e);
 
-    public class EditorButtonsCollection : IEnumerable<EditorButton>
+    public class EditorButtonsCollection : OwnedCollection<EditorButton>
     {
-        readonly List<EditorButton> list = new List<EditorButton>();
         readonly UltraTextEditor owner;
         internal EditorButtonsCollection(UltraTextEditor owner) { this.owner = owner; }
-        public int Count { get { return list.Count; } }
-        public EditorButton this[int i] { get { return list[i]; } }
         public EditorButton Add(EditorButton b) { list.Add(b); owner.AddButton(b); return b; }
-        public IEnumerator<EditorButton> GetEnumerator() { return list.GetEnumerator(); }
-        IEnumerator IEnumerable.GetEnumerator() { return list.GetEnumerator(); }
     }
 
     /// <summary>Common part: hosts one WinForms control filling the editor, forwards its keys and mouse, applies the Appearance.</summary>

@@ -38,21 +38,16 @@ namespace Infragistics.Win.UltraWinTabControl
         }
     }
 
-    public class UltraTabsCollection : IEnumerable<UltraTab>
+    public class UltraTabsCollection : OwnedCollection<UltraTab>
     {
-        readonly List<UltraTab> list = new List<UltraTab>();
         readonly UltraTabControl owner;
         internal UltraTabsCollection(UltraTabControl owner) { this.owner = owner; }
-        public int Count { get { return list.Count; } }
-        public UltraTab this[int i] { get { return list[i]; } }
         public UltraTab this[string key] { get { return list.Find(t => string.Equals(t.Key, key, StringComparison.OrdinalIgnoreCase)); } }
         public void AddRange(UltraTab[] tabs)
         {
             foreach (var t in tabs) { t.Owner = owner; list.Add(t); }
             owner.TabsAdded();
         }
-        public IEnumerator<UltraTab> GetEnumerator() { return list.GetEnumerator(); }
-        IEnumerator IEnumerable.GetEnumerator() { return list.GetEnumerator(); }
     }
 
     /// <summary>The page shown under a tab.</summary>

@@ -59,13 +59,10 @@ namespace Infragistics.Win.UltraWinToolbars
     }
 
     /// <summary>Tools keyed case-insensitively.</summary>
-    public class ToolsCollection : IEnumerable<ToolBase>
+    public class ToolsCollection : OwnedCollection<ToolBase>
     {
-        readonly List<ToolBase> list = new List<ToolBase>();
         readonly Action<ToolBase> added;
         internal ToolsCollection(Action<ToolBase> added) { this.added = added; }
-        public int Count { get { return list.Count; } }
-        public ToolBase this[int i] { get { return list[i]; } }
         public ToolBase this[string key]
         {
             get { var t = Find(key); if (t == null) throw new KeyNotFoundException("Key not found: " + key); return t; }
@@ -73,8 +70,6 @@ namespace Infragistics.Win.UltraWinToolbars
         internal ToolBase Find(string key) { return list.Find(t => string.Equals(t.Key, key, StringComparison.OrdinalIgnoreCase)); }
         public ToolBase Add(ToolBase t) { list.Add(t); added(t); return t; }
         public void AddRange(ToolBase[] tools) { foreach (var t in tools) Add(t); }
-        public IEnumerator<ToolBase> GetEnumerator() { return list.GetEnumerator(); }
-        IEnumerator IEnumerable.GetEnumerator() { return list.GetEnumerator(); }
     }
 
     public class UltraToolbar
@@ -93,13 +88,10 @@ namespace Infragistics.Win.UltraWinToolbars
         public ToolsCollection Tools { get; private set; }
     }
 
-    public class ToolbarsCollection : IEnumerable<UltraToolbar>
+    public class ToolbarsCollection : OwnedCollection<UltraToolbar>
     {
-        readonly List<UltraToolbar> list = new List<UltraToolbar>();
         readonly UltraToolbarsManager owner;
         internal ToolbarsCollection(UltraToolbarsManager owner) { this.owner = owner; }
-        public int Count { get { return list.Count; } }
-        public UltraToolbar this[int i] { get { return list[i]; } }
         public UltraToolbar this[string key] { get { return list.Find(t => string.Equals(t.Key, key, StringComparison.OrdinalIgnoreCase)); } }
         public void AddRange(UltraToolbar[] bars)
         {
@@ -111,8 +103,6 @@ namespace Infragistics.Win.UltraWinToolbars
             }
             owner.Build();
         }
-        public IEnumerator<UltraToolbar> GetEnumerator() { return list.GetEnumerator(); }
-        IEnumerator IEnumerable.GetEnumerator() { return list.GetEnumerator(); }
     }
 
     public class ToolClickEventArgs : EventArgs

@@ -69,14 +69,21 @@ namespace Infragistics.Win
     }
 
     /// <summary>Ordered list of ValueListItems (used by value lists and combo editors).</summary>
-    public class ValueListItemsCollection : IEnumerable<ValueListItem>, IEnumerable
+    /// <summary>The list behind a control's collection: count, index and enumeration; each collection adds its items its own way.</summary>
+    public abstract class OwnedCollection<T> : IEnumerable<T>
     {
-        readonly List<ValueListItem> list = new List<ValueListItem>();
+        protected readonly List<T> list = new List<T>();
+        public int Count { get { return list.Count; } }
+        public T this[int i] { get { return list[i]; } }
+        public IEnumerator<T> GetEnumerator() { return list.GetEnumerator(); }
+        IEnumerator IEnumerable.GetEnumerator() { return list.GetEnumerator(); }
+    }
+
+    public class ValueListItemsCollection : OwnedCollection<ValueListItem>
+    {
         /// <summary>Raised after the list changes.</summary>
         public event EventHandler Changed;
         void OnChanged() { for (int i = 0; i < list.Count; i++) list[i].Index = i; if (Changed != null) Changed(this, EventArgs.Empty); }
-        public int Count { get { return list.Count; } }
-        public ValueListItem this[int i] { get { return list[i]; } }
         public ValueListItem Add(ValueListItem item) { list.Add(item); OnChanged(); return item; }
         public ValueListItem Add(object dataValue) { return Add(new ValueListItem(dataValue)); }
         public ValueListItem Add(object dataValue, string displayText) { return Add(new ValueListItem(dataValue, displayText)); }
@@ -91,8 +98,6 @@ namespace Infragistics.Win
             return null;
         }
         public ValueListItem FindByText(string text) { return list.Find(it => it.DisplayText == text); }
-        public IEnumerator<ValueListItem> GetEnumerator() { return list.GetEnumerator(); }
-        IEnumerator IEnumerable.GetEnumerator() { return list.GetEnumerator(); }
     }
 
     /// <summary>A list that maps stored values to shown texts (e.g. for a grid column).</summary>

@@ -85,7 +85,7 @@ namespace ZLGL.Tests
 		private static void Prepare(Form fm, string part, int count)
 		{
 			Ui.Get<UltraComboEditor>(fm, "ulcmeBWDM").Value = part;
-			Ui.Get<UltraNumericEditor>(fm, "ulnedtSYS").Value = count;
+			Ui.Type(Ui.Get<Control>(fm, "ulnedtSYS"), count.ToString());
 			Ui.Get<Button>(fm, "btnCheckItem").PerformClick();
 		}
 
@@ -320,8 +320,8 @@ namespace ZLGL.Tests
 			Ui.Run(() =>
 			{
 				grid.Rows[0].Activate();
-				grid.Rows[0].Cells["UCCHECK"].Value = true;
-				Ui.Get<UltraNumericEditor>(fm, "ulnedtSYS").Value = 3;
+				Ui.Click(grid, 0, "UCCHECK");
+				Ui.Type(Ui.Get<Control>(fm, "ulnedtSYS"), "3");
 				Ui.Get<UltraComboEditor>(fm, "ulcmeQYFL").Value = "420102";
 				Ui.Get<Control>(fm, "ultxtBeiZhu").Text = "改样";
 			});
@@ -330,8 +330,8 @@ namespace ZLGL.Tests
 				.Tables[0].Select().Select(r => r[0] + "/" + r[1] + "/" + r[2])));
 			Ui.Run(() =>
 			{
-				grid.Rows[0].Cells["UCCHECK"].Value = false;
-				grid.Rows[1].Cells["UCCHECK"].Value = true;
+				Ui.Click(grid, 0, "UCCHECK");
+				Ui.Click(grid, 1, "UCCHECK");
 			});
 			Assert.EndsWith("吗？", Press(fm, "tlbtnDelete"));
 			Ui.Run(() => fm.Close());
@@ -369,8 +369,7 @@ namespace ZLGL.Tests
 			Assert.Equal("X1-00301.1未接收,X1-00301.2未接收", query(2));
 			Ui.Run(() =>
 			{
-				grid.Rows[1].Activate();
-				grid.Rows[1].Cells[8].Value = true;
+				Ui.Click(grid, 1, grid.DisplayLayout.Bands[0].Columns[8].Key);
 			});
 			Assert.Equal("", Press(fm, "tlbtnOK"));
 			Assert.Equal("该补样委托记录已经接收，不需要再次确认！", Press(fm, "tlbtnOK"));
@@ -403,8 +402,7 @@ namespace ZLGL.Tests
 				Ui.Get<UltraComboEditor>(fm, "ulcmeFYJS").SelectedIndex = 2;
 				Ui.Tool(fm, "tlbtnQuery");
 				Assert.Equal("X2-00401.1", grid.Rows.Single().Cells["ORI_CBID"].Text);
-				grid.Rows[0].Activate();
-				grid.Rows[0].Cells["XZJL"].Value = true;
+				Ui.Click(grid, 0, "XZJL");
 			});
 			Assert.Equal("", Press(fm, "tlbtnOK"));
 			Ui.Run(() => Assert.Equal(Color.White, tab.Appearance.BackColor));

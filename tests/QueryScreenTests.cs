@@ -106,9 +106,12 @@ namespace ZLGL.Tests
 				Assert.True(g.Rows[1].Expanded);
 				CheckBox filter = Ui.Get<CheckBox>(fm, "checkBox1");
 				filter.Checked = true;
-				Assert.Equal(FilterUIType.FilterRow, g.DisplayLayout.Override.FilterUIType);
+				Ui.Click(g, 0, "WTBH");
+				((DataGridView)g.Controls[0]).BeginEdit(true); // as a keystroke does
+				Ui.Type(g, "LXHB1" + No.Substring(0, 10) + "2");
+				Assert.Equal("True False", g.Rows[0].HiddenResolved + " " + g.Rows[1].HiddenResolved);
 				filter.Checked = false;
-				Assert.Equal(FilterUIType.Default, g.DisplayLayout.Override.FilterUIType);
+				Assert.Equal("False False", g.Rows[0].HiddenResolved + " " + g.Rows[1].HiddenResolved);
 				fm.Close();
 			});
 		}

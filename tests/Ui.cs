@@ -1,11 +1,14 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Core.Mes.ClientFrameWork;
 using Core.TelreNex.Client.ZLGL.Common;
+using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 
 namespace ZLGL.Tests
@@ -114,6 +117,25 @@ namespace ZLGL.Tests
 		{
 			typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
 				.Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+		}
+
+		/// <summary>Clicks a cell of a grid's shown row (its column by key) with the mouse, as a user does.</summary>
+		public static void Click(UltraGrid grid, int row, string key)
+		{
+			Application.DoEvents();
+			DataGridView view = (DataGridView)grid.Controls[0];
+			string caption = grid.DisplayLayout.Bands[0].Columns[key].Header.Caption;
+			Rectangle r = view.GetCellDisplayRectangle(view.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == caption).Index, row, false);
+			MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+			foreach (string m in new[] { "OnMouseDown", "OnMouseClick", "OnMouseUp" })
+				typeof(DataGridView).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { e });
+		}
+
+		/// <summary>Types text into the text box of an editor, in place of what it showed, as a user does at the keyboard.</summary>
+		public static void Type(Control editor, string text)
+		{
+			foreach (Control c in editor.Controls)
+				if (c is TextBoxBase) c.Text = text; else Type(c, text);
 		}
 
 		/// <summary>Handles the next other modal dialog once.</summary>

@@ -159,7 +159,7 @@ namespace Infragistics.Win.UltraWinEditors
         /// <summary>The selected item's DataValue; set selects the item with that DataValue, otherwise keeps the value itself.</summary>
         public object Value
         {
-            get { var it = SelectedItem; return it != null ? it.DataValue : looseValue; }
+            get { var it = Shown(); return it != null ? it.DataValue : looseValue; }
             set
             {
                 var it = items.FindByValue(value);
@@ -170,7 +170,7 @@ namespace Infragistics.Win.UltraWinEditors
         /// <summary>The selected item's text; set selects the item showing that text, otherwise keeps the text.</summary>
         public override string Text
         {
-            get { var it = SelectedItem; return it != null ? it.DisplayText : looseText; }
+            get { var it = Shown(); return it != null ? it.DisplayText : looseText; }
             set
             {
                 value = value ?? "";
@@ -180,6 +180,15 @@ namespace Infragistics.Win.UltraWinEditors
                     if (Convert.ToString(((ValueListItem)cb.Items[i]).DataValue) == value) { SelectedIndex = i; return; }
                 SetLoose(value, value);
             }
+        }
+        /// <summary>The selected item while the box shows its text; else the typed text becomes the loose text and value
+        /// (Mono raises no TextChanged for some edits, such as a deletion, so the box is read again here).</summary>
+        ValueListItem Shown()
+        {
+            var it = SelectedItem;
+            if (sync || cb.DropDownStyle == ComboBoxStyle.DropDownList || cb.Text == (it != null ? it.DisplayText : looseText)) return it;
+            looseText = cb.Text; looseValue = cb.Text;
+            return null;
         }
         void Clear() { looseText = ""; looseValue = null; }
         void SetLoose(string text, object value)
@@ -287,12 +296,14 @@ namespace Infragistics.Win.UltraWinEditors
         }
         public object MinValue { get { return (int)nud.Minimum; } set { decimal d; if (ToDec(value, out d)) nud.Minimum = d; } }
         public object MaxValue { get { return (int)nud.Maximum; } set { decimal d; if (ToDec(value, out d)) nud.Maximum = d; } }
-        /// <summary>The number (an int); set takes a number or a numeric text, kept within MinValue..MaxValue.</summary>
+        /// <summary>The number (an int) the box shows, typed text included; set takes a number or a numeric text, kept within MinValue..MaxValue.</summary>
         public object Value
         {
-            get { return decimal.ToInt32(Math.Round(nud.Value)); }
-            set { decimal d; if (ToDec(value, out d)) nud.Value = Math.Min(Math.Max(Math.Round(d), nud.Minimum), nud.Maximum); }
+            get { Take(nud.Text); return decimal.ToInt32(Math.Round(nud.Value)); }
+            set { Take(nud.Text); Take(value); }
         }
+        /// <summary>Sets the number from a value or text; typed text is not the number until taken (NumericUpDown validates it on leaving only).</summary>
+        void Take(object value) { decimal d; if (ToDec(value, out d)) nud.Value = Math.Min(Math.Max(Math.Round(d), nud.Minimum), nud.Maximum); }
         public void SelectAll() { nud.Select(0, nud.Text.Length); }
     }
 

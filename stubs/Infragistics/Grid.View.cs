@@ -27,9 +27,12 @@ namespace Infragistics.Win.UltraWinGrid
             Controls.Add(dgv);
             dgv.CurrentCellChanged += OnCurrentCellChanged;
             dgv.SelectionChanged += OnSelectionChanged;
-            dgv.CellBeginEdit += (s, e) => { if (Editable(e.RowIndex, e.ColumnIndex) == null) e.Cancel = true; };
+            dgv.CellBeginEdit += (s, e) => { if (Entry(e.RowIndex) != filterMark && Editable(e.RowIndex, e.ColumnIndex) == null) e.Cancel = true; };
+            dgv.EditingControlShowing += (s, e) => { if (filterEditor != e.Control) { filterEditor = e.Control; e.Control.TextChanged += OnFilterTyped; } };
             dgv.CellValueChanged += OnCellValueChanged;
             dgv.CurrentCellDirtyStateChanged += (s, e) => { if (dgv.IsCurrentCellDirty && dgv.CurrentCell is DataGridViewCheckBoxCell) dgv.CommitEdit(DataGridViewDataErrorContexts.Commit); };
+            // Mono ticks the box on a click without raising CurrentCellDirtyStateChanged: the tick is taken when the button is let go.
+            dgv.CellMouseUp += (s, e) => { if (dgv.IsCurrentCellInEditMode && dgv.CurrentCell is DataGridViewCheckBoxCell) dgv.EndEdit(); };
             dgv.DataError += (s, e) => e.ThrowException = false;
             dgv.CellFormatting += OnCellFormatting;
             dgv.RowPostPaint += OnRowPostPaint;
@@ -315,7 +318,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             foreach (var r in rc)
             {
-                if (r.Hidden || r.IsFilteredOut) continue;
+                if (r.Hidden || (r.IsFilteredOut && !(r.ParentRow == null && FilterRowShown))) continue; // the filter row hides them in the view
                 pos[r] = entries.Count; entries.Add(r);
                 if (!r.Expanded) continue;
                 foreach (var cb in r.ChildBandList)
@@ -335,6 +338,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 dgv.Rows.Clear();
                 entries = new List<object>(); pos = new Dictionary<UltraGridRow, int>();
+                if (FilterRowShown) entries.Add(filterMark);
                 if (rows != null) Collect(rows);
                 var vis = live.ToDictionary(b => b, b => b.Visible());
                 var rootCols = root == null ? new List<UltraGridColumn>() : root.Visible();
@@ -360,6 +364,13 @@ namespace Infragistics.Win.UltraWinGrid
                 {
                     var g = new DataGridViewRow { Height = h };
                     g.CreateCells(dgv);
+                    if (entries[i] == filterMark)
+                    {
+                        FilterCondition fc;
+                        for (int j = 0; j < rootCols.Count; j++) g.Cells[j].Value = rowFilters.TryGetValue(rootCols[j], out fc) ? fc.CompareValue : "";
+                        g.Frozen = true; arr[i] = g;
+                        continue;
+                    }
                     var r = entries[i] as UltraGridRow;
                     var band = r != null ? r.Band : (UltraGridBand)entries[i];
                     var cols = vis.ContainsKey(band) ? vis[band] : band.Visible();
@@ -384,6 +395,7 @@ namespace Infragistics.Win.UltraWinGrid
                             cs.Insert(j, new DataGridViewCheckBoxCell { Value = ToBool(r.Cells[cols[j]].Value) });
                         }
                 }
+                ShowFiltered();
                 dgv.ClearSelection();
                 foreach (var r in Selected.Rows) { int p; if (pos.TryGetValue(r, out p)) dgv.Rows[p].Selected = true; }
             }
@@ -454,7 +466,8 @@ namespace Infragistics.Win.UltraWinGrid
         void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             var en = Entry(e.RowIndex);
-            if (en == null) return;
+            if (en == filterMark) { e.CellStyle.SelectionBackColor = e.CellStyle.BackColor; e.CellStyle.SelectionForeColor = e.CellStyle.ForeColor; }
+            if (en == null || en == filterMark) return;
             var o = DisplayLayout.Override;
             var r = en as UltraGridRow;
             var band = r != null ? r.Band : (UltraGridBand)en;
@@ -513,7 +526,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         void OnCellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (syncing || e.RowIndex < 0) return;
+            if (syncing || e.RowIndex < 0 || Entry(e.RowIndex) == filterMark) return; // taken while typed
             var cell = Editable(e.RowIndex, e.ColumnIndex);
             if (cell == null) { RefreshValues(); return; }
             object v = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
@@ -527,6 +540,51 @@ namespace Infragistics.Win.UltraWinGrid
             catch (Exception ex) { MessageBox.Show(ex.Message); }
             RefreshValues();
             var h = CellChange; if (h != null) h(this, new CellEventArgs(cell));
+        }
+
+        // ---- filter row (Override.FilterUIType FilterRow): a row under the root band's headers; a column's text there keeps the rows whose cell starts with it ----
+        static readonly object filterMark = new object();
+        readonly Dictionary<UltraGridColumn, FilterCondition> rowFilters = new Dictionary<UltraGridColumn, FilterCondition>();
+        Control filterEditor;
+        bool FilterRowShown { get { return DisplayLayout.Override.FilterUIType == FilterUIType.FilterRow && DisplayLayout.Bands.Live != null; } }
+
+        /// <summary>Shows or removes the filter row; removing it drops the filters typed there.</summary>
+        internal void FilterUIChanged()
+        {
+            if (!FilterRowShown) foreach (var c in rowFilters.Keys.ToList()) SetRowFilter(c, "");
+            ModelChanged(true);
+        }
+
+        void SetRowFilter(UltraGridColumn c, string text)
+        {
+            var list = c.Band.ColumnFilters[c].FilterConditions.List;
+            FilterCondition fc;
+            if (rowFilters.TryGetValue(c, out fc)) { list.Remove(fc); rowFilters.Remove(c); }
+            if (!string.IsNullOrEmpty(text)) list.Add(rowFilters[c] = new FilterCondition(FilterComparisionOperator.StartsWith, text));
+        }
+
+        /// <summary>Filters as the user types in a filter cell, without rebuilding the view under the typing.</summary>
+        void OnFilterTyped(object sender, EventArgs e)
+        {
+            var cc = dgv.CurrentCell;
+            if (syncing || cc == null || Entry(cc.RowIndex) != filterMark || !dgv.IsCurrentCellInEditMode) return;
+            var cols = DisplayLayout.Bands.Live[0].Visible();
+            if (cc.ColumnIndex >= cols.Count) return;
+            SetRowFilter(cols[cc.ColumnIndex], ((Control)sender).Text);
+            ShowFiltered();
+        }
+
+        /// <summary>Hides the root rows that the filters take out, with the rows shown under them.</summary>
+        void ShowFiltered()
+        {
+            bool shown = true;
+            for (int i = 0; i < entries.Count && i < dgv.RowCount; i++)
+            {
+                var r = entries[i] as UltraGridRow;
+                if (entries[i] == filterMark) continue;
+                if (r != null && r.ParentRow == null) shown = !r.IsFilteredOut;
+                if (dgv.Rows[i].Visible != shown) dgv.Rows[i].Visible = shown;
+            }
         }
 
         void OnHeaderClick(object sender, DataGridViewCellMouseEventArgs e)

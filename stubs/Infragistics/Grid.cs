@@ -57,7 +57,9 @@ namespace Infragistics.Win.UltraWinGrid
         public DefaultableBoolean WrapHeaderText { get; set; }
         public CellClickAction CellClickAction { get; set; }
         public int CellPadding { get; set; }
-        public FilterUIType FilterUIType { get; set; }
+        FilterUIType filterUI;
+        internal Action Changed;
+        public FilterUIType FilterUIType { get { return filterUI; } set { filterUI = value; if (Changed != null) Changed(); } }
         public FixedHeaderIndicator FixedHeaderIndicator { get; set; }
         public HeaderClickAction HeaderClickAction { get; set; }
         public HeaderStyle HeaderStyle { get; set; }
@@ -72,7 +74,7 @@ namespace Infragistics.Win.UltraWinGrid
     /// <summary>The grid's layout: bands, shared settings and value lists.</summary>
     public class UltraGridLayout
     {
-        internal UltraGridLayout(UltraGrid grid) { Grid = grid; Bands = new BandsCollection(this); BandsSerializer = new BandsSerializer(this); }
+        internal UltraGridLayout(UltraGrid grid) { Grid = grid; Bands = new BandsCollection(this); BandsSerializer = new BandsSerializer(this); ov.Changed = grid.FilterUIChanged; }
         public UltraGrid Grid { get; private set; }
         public BandsCollection Bands { get; private set; }
         public BandsSerializer BandsSerializer { get; private set; }

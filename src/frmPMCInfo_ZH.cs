@@ -104,6 +104,23 @@ namespace Core.TelreNex.Client.ZLGL.Common
 				this.rdbtnSlabNoQ, this.ultxtBegin, this.ultxtEnd, this.chkAllowSort });
 			this.ultraGroupBox1.SetBounds(0, 24, 992, 70);
 			this.ultraGrid1.SetBounds(0, 94, 992, 579);
+			string[,] captions = { { "BILLETID", "板块号" }, { "PLANPLANNO", "计划号" }, { "PLANORDERNO", "计划订单" }, { "ORDERNO", "分配订单" },
+				{ "PLANCARDNUMBER", "计划牌号" }, { "INSTEEL", "入库牌号" }, { "PLY", "厚度" }, { "WIDTH", "宽度" }, { "LENGTH", "长度" }, { "STOVENO", "冶炼炉号" },
+				{ "STORAGESTATUS", "在库状态" }, { "ORDERSTEEL", "订单牌号" }, { "USEDSTAND", "标准" }, { "PURPOSEID", "用途" }, { "CHECKORG", "检验机构" },
+				{ "ISCHECKSCAR", "探伤需求" }, { "ISSPECIAL", "特殊要求" }, { "ORDERCONTENT", "订单备注" }, { "MULTISTEELNAME", "订单多牌号要求" },
+				{ "DETERMINANTSTATE", "判定情况" }, { "DETERMINANTRESULT", "判定结果" }, { "JUDGEEASONCODE", "判定原因" }, { "DETERMINANTREASON", "判定备注" },
+				{ "DETERMINANTCARDNUMBER", "现牌号" }, { "STANDARNO", "判定标准" }, { "USE", "判定用途" }, { "DETECTMARBOOKIN", "探伤结果" }, { "RULE", "定尺" },
+				{ "CUTSIDESTATE", "切边" }, { "HEATDEAL", "正火" }, { "HEATROLL", "热轧" }, { "CONTROLROLL", "控轧" }, { "ISHEATROLL", "正火轧制" },
+				{ "STANDROLLERROLL", "立辊轧制" }, { "PILECOLD", "堆冷" }, { "QUENCH", "淬火" }, { "ATTESTATIONRESULT", "认证结果" }, { "ISCLEAR", "利用品" },
+				{ "ASKSAMPLINGTYPE", "取样要求" }, { "SAMPLINGTYPE", "实际已取样类型" }, { "INTIME", "入库时间" }, { "RCL_STATE", "热处理号" } };
+			UltraGridBand band = new UltraGridBand("Table", -1);
+			for (int i = 0; i < captions.GetLength(0); i++)
+			{
+				UltraGridColumn column = new UltraGridColumn(captions[i, 0]);
+				column.Header.Caption = captions[i, 1];
+				band.Columns.AddRange(new object[] { column });
+			}
+			this.ultraGrid1.DisplayLayout.BandsSerializer.Add(band);
 			this.ultraGrid1.DisplayLayout.Override.HeaderClickAction = HeaderClickAction.SortMulti;
 			this.ultraGrid1.InitializeRow += new InitializeRowEventHandler(this.ultraGrid1_InitializeRow);
 			this.ClientSize = new Size(992, 673);

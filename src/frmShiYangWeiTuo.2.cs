@@ -394,6 +394,7 @@ namespace Core.TelreNex.Client.ZLGL.Common
 													drNew["IMPACTNEEDD"] = chkImpact.Checked ? "True" : "False";
 													drNew["S_TYPE"] = strBWDM;
 													drNew["HEATPROCESSNO"] = strHeatProcessNo;
+													drNew["MUIPHYTEST"] = strMuiTest;
 													dtDetail.Rows.Add(drNew);
 													dtDetail.AcceptChanges();
 													ulgridDetail.Rows[iNewIndex].Activate();
@@ -468,6 +469,7 @@ namespace Core.TelreNex.Client.ZLGL.Common
 														drNew["IMPACTNEEDD"] = chkImpact.Checked ? "True" : "False";
 														drNew["S_TYPE"] = strBWDM;
 														drNew["HEATPROCESSNO"] = RCLHList[j];
+														drNew["MUIPHYTEST"] = strMuiTest;
 														dtDetail.Rows.Add(drNew);
 														dtDetail.AcceptChanges();
 														ulgridDetail.Rows[iNewIndex].Activate();

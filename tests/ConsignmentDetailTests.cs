@@ -303,6 +303,25 @@ namespace ZLGL.Tests
 		}
 
 		[Fact]
+		public void AnAddedDetailKeepsItsMultiSampleCountsWhenEdited()
+		{
+			frmShiYangWeiTuo fm = NewConsignment("ZLGL@HB1@LXHB1");
+			string wtbh = Ui.Get<string>(fm, "strWTBH");
+			Ui.Run(() =>
+			{
+				TypeBlock(fm, "H5-00102.1");
+				Prepare(fm, "402206", 2);
+				Ui.Get<TabControl>(fm, "tabControl1").SelectedIndex = 1;
+				Ui.Get<DataSet>(fm, "dataSet2").Tables[0].Rows[0]["NUM_"] = 3;
+			});
+			Press(fm, "tlbtnAdd");
+			Ui.Run(() => Ui.Click(Ui.Get<UltraGrid>(fm, "ulgridDetail"), 0, "UCCHECK"));
+			Assert.EndsWith("吗？", Press(fm, "tlbtnEdit"));
+			Ui.Run(() => fm.Close());
+			Assert.Equal("40082001#3;40082002#1", Details(wtbh)[0]["muiphytest"]);
+		}
+
+		[Fact]
 		public void TickedDetailsAreEditedAndDeletedButNotOfAnAcceptedConsignment()
 		{
 			frmShiYangWeiTuo fm = NewConsignment("ZLGL@ZB1@LXZB1");

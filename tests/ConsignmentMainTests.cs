@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Core.TelreNex.Client.ZLGL.Common;
 using Core.TelreNex.Server;
@@ -79,6 +80,7 @@ namespace ZLGL.Tests
 				Assert.Equal("LXHB1" + Today + "002", grid.Rows[0].Cells["WTBH"].Text);
 				Assert.NotEqual(Color.Orange, grid.Rows[0].Appearance.BackColor);
 				Assert.True(grid.Rows[0].Expanded);
+				Assert.Equal("LXHB1" + Today + "002", Query(fm, "ulchkBH_Q", "ultxtBH_Q", "h5-00102").Rows.Single().Cells["WTBH"].Text);
 				Assert.Empty(Ui.Messages);
 				Query(fm, null, null, null);
 				fm.Close();

@@ -1,6 +1,6 @@
 -- Tables of the application server's stand-in (PostgreSQL). Re-runnable: drops and creates.
 
--- == section: base codes, blocks, judge standards (server helper C2) ==
+-- == base codes, blocks, judge standards ==
 -- Base codes (combos, grid editors): ID_ the code, Name_ its text, Sort_Code the code sort.
 DROP TABLE IF EXISTS scm_base_info CASCADE;
 CREATE TABLE scm_base_info (id_ varchar PRIMARY KEY, name_ varchar, sort_code varchar, memo1 varchar, memo2 varchar);
@@ -101,9 +101,7 @@ INSERT INTO pl_judgesteel (plid, catalogid, purposeid, steelname, hic, standardd
 DROP TABLE IF EXISTS sys_operatehistory CASCADE;
 CREATE TABLE sys_operatehistory (id serial PRIMARY KEY, loginname varchar, ip varchar, action varchar, tablename varchar, pkvals varchar, memo varchar, optime timestamp DEFAULT now());
 
--- == end section C2 ==
-
--- == section: consignments, re-sample commissions, retest notices (server helper C1) ==
+-- == consignments, re-sample commissions, retest notices ==
 -- Oracle compares substr(<date>,1,10) with to_date(...) as a day; the retest notices' where text does that.
 CREATE OR REPLACE FUNCTION substr(timestamp, integer, integer) RETURNS date LANGUAGE sql IMMUTABLE
  AS $$ SELECT substr(to_char($1, 'YYYY-MM-DD HH24:MI:SS'), $2, $3)::date $$;
@@ -157,5 +155,3 @@ INSERT INTO lh_retest_msg (ori_cbid, messagecontent, sender, sendtime, plid) VAL
 ('Z5-00201.1','Z5-00201.1 冲击单值低，请取复样','lm002',current_date + interval '9 hours','4001ZB1'),
 ('X1-00301.1','X1-00301.1 面缩率低，请取复样','lm002',current_date + interval '9 hours','4001GX1'),
 ('X2-00401.1','X2-00401.1 脱碳层超标，请取复样','lm002',current_date + interval '9 hours','4001GX2');
-
--- == end section C1 ==

@@ -37,12 +37,13 @@ namespace Core.TelreNex.Server.ZLGL
 			return head + Convert.ToInt32(n).ToString("000");
 		}
 
-		/// <summary>Consignments of the prefix (sent in t1..t2, number wtbh, holding block bh; empty: any) with their details, related by ReltnSYWT.</summary>
+		/// <summary>Consignments of the prefix (sent in t1..t2, number wtbh, holding block bh or a block of roll bh; empty: any) with their details, related by ReltnSYWT.
+		/// A block number is its roll number, a dot and the piece number.</summary>
 		public DataSet Select_ShiYangWeiTuo(string t1, string t2, string prefix, string wtbh, string bh)
 		{
 			string w = " where left(m.wtbh, length(:p2)) = :p2" + (t1 != "" ? " and m.sendtime >= :p0" : "") + (t2 != "" ? " and m.sendtime <= :p1" : "")
 				+ (wtbh != "" ? " and m.wtbh = :p3" : "")
-				+ (bh != "" ? " and exists (select 1 from lh_sample_consign_detail x where x.wtbh = m.wtbh and x.pid_mb_cb_id = :p4)" : "");
+				+ (bh != "" ? " and exists (select 1 from lh_sample_consign_detail x where x.wtbh = m.wtbh and (x.pid_mb_cb_id = :p4 or split_part(x.pid_mb_cb_id, '.', 1) = :p4))" : "");
 			object[] a = { Time(t1), Time(t2), prefix, wtbh, bh };
 			DataSet ds = Named(Db.Query("select " + MainCols + " from lh_sample_consign_main m" + w + " order by sendtime, wtbh", a), "dtSYWT_Main");
 			DataTable d = Db.Query("select " + DetailCols + ", s_type partmemo from lh_sample_consign_detail where wtbh in (select m.wtbh from lh_sample_consign_main m"

@@ -338,7 +338,6 @@ namespace ZLGL.Tests
 			UltraGrid grid = Ui.Get<UltraGrid>(fm, "ulgridDetail");
 			Ui.Run(() =>
 			{
-				grid.Rows[0].Activate();
 				Ui.Click(grid, 0, "UCCHECK");
 				Ui.Type(Ui.Get<Control>(fm, "ulnedtSYS"), "3");
 				Ui.Get<UltraComboEditor>(fm, "ulcmeQYFL").Value = "420102";

@@ -19,11 +19,17 @@ namespace Core.TelreNex.Client.ZLGL.Common
 			this.ultraGroupBox1 = new Infragistics.Win.Misc.UltraGroupBox();
 			this.ultraGrid1 = new Infragistics.Win.UltraWinGrid.UltraGrid();
 			this.ultraToolbarsManager1.DockWithinContainer = this;
-			this.ultraGroupBox1.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-			this.ultraGrid1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			this.Controls.Add(this.ultraGrid1);
 			this.Controls.Add(this.ultraGroupBox1);
 			this.StartPosition = FormStartPosition.CenterParent;
+		}
+
+		/// <summary>Anchors the group box and grid once the chooser has set their bounds and its size.</summary>
+		protected override void OnLoad(EventArgs e)
+		{
+			base.OnLoad(e);
+			this.ultraGroupBox1.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+			this.ultraGrid1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 		}
 	}
 }

@@ -104,6 +104,8 @@ namespace ZLGL.Tests
 			Form f = Open(line);
 			Ui.Run(() =>
 			{
+				Assert.True(f.ClientRectangle.Contains(Ui.Get<UltraGrid>(f, "ultraGrid1").Bounds));
+				Assert.True(f.ClientRectangle.Contains(Ui.Get<Control>(f, "ultraGroupBox1").Bounds));
 				Assert.Equal("1.1 1.3 1.4 2.1", Ids(f));
 				Ui.Get<CheckBox>(f, "chkS_Height").Checked = false;
 				Assert.Equal("1.1 1.4 2.1", Ids(f));

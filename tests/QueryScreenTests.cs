@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Core.TelreNex.Client.ZLGL.Common;
 using Core.TelreNex.Server;
@@ -105,13 +107,22 @@ namespace ZLGL.Tests
 				Query(fm, null, null, false);
 				Assert.True(g.Rows[1].Expanded);
 				CheckBox filter = Ui.Get<CheckBox>(fm, "checkBox1");
-				filter.Checked = true;
-				Ui.Click(g, 0, "WTBH");
-				((DataGridView)g.Controls[0]).BeginEdit(true); // as a keystroke does
-				Ui.Type(g, "LXHB1" + No.Substring(0, 10) + "2");
-				Assert.Equal("True False", g.Rows[0].HiddenResolved + " " + g.Rows[1].HiddenResolved);
-				filter.Checked = false;
-				Assert.Equal("False False", g.Rows[0].HiddenResolved + " " + g.Rows[1].HiddenResolved);
+				DataGridView view = (DataGridView)g.Controls[0];
+				MethodInfo selector = typeof(UltraGrid).GetMethod("RowSelectorText", BindingFlags.NonPublic | BindingFlags.Instance);
+				foreach (string no in new[] { "2", "1" }) // the second time on the filter row shown again
+				{
+					filter.Focus();
+					filter.Checked = true;
+					Ui.Click(g, 0, "WTBH");
+					Assert.True(view.ContainsFocus); // where the keystrokes go
+					view.BeginEdit(true); // as a keystroke does
+					Ui.Type(g, "LXHB1" + No.Substring(0, 10) + no);
+					Assert.Equal(no == "2", g.Rows[0].HiddenResolved);
+					Assert.Equal(no == "1", g.Rows[1].HiddenResolved);
+					Assert.Equal("- 1", selector.Invoke(g, new object[] { view.Rows.Cast<DataGridViewRow>().First(r => r.Visible && r.Index > 0).Index }));
+					filter.Checked = false;
+					Assert.Equal("False False", g.Rows[0].HiddenResolved + " " + g.Rows[1].HiddenResolved);
+				}
 				fm.Close();
 			});
 		}

@@ -38,7 +38,7 @@ namespace Infragistics.Win.UltraWinGrid
             dgv.RowPostPaint += OnRowPostPaint;
             dgv.RowHeaderMouseClick += (s, e) => { var r = Entry(e.RowIndex) as UltraGridRow; if (r != null && r.HasChildRows && e.X < 16) r.Expanded = !r.Expanded; };
             dgv.ColumnHeaderMouseClick += OnHeaderClick;
-            dgv.MouseDown += (s, e) => OnMouseDown(e);
+            dgv.MouseDown += (s, e) => { if (!dgv.ContainsFocus) dgv.Focus(); OnMouseDown(e); }; // Mono leaves the focus where it was on a click
             dgv.MouseUp += (s, e) => OnMouseUp(e);
             dgv.DoubleClick += (s, e) => OnDoubleClick(e);
             dgv.KeyDown += (s, e) => OnKeyDown(e);
@@ -503,14 +503,22 @@ namespace Infragistics.Win.UltraWinGrid
 
         void OnRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
-            var r = Entry(e.RowIndex) as UltraGridRow;
-            if (r == null || !dgv.RowHeadersVisible) return;
+            string s = RowSelectorText(e.RowIndex);
+            if (s == null || !dgv.RowHeadersVisible) return;
+            TextRenderer.DrawText(e.Graphics, s, dgv.Font, new Rectangle(e.RowBounds.Left + 2, e.RowBounds.Top, dgv.RowHeadersWidth - 4, e.RowBounds.Height),
+                dgv.RowHeadersDefaultCellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+        }
+
+        /// <summary>The expansion mark and number shown in a row's selector; the number counts the rows shown (not those filtered out).</summary>
+        string RowSelectorText(int i)
+        {
+            var r = Entry(i) as UltraGridRow;
+            if (r == null) return null;
             string s = r.HasChildRows ? (r.Expanded ? "-" : "+") : "";
             var ns = DisplayLayout.Override.RowSelectorNumberStyle;
             if (ns == RowSelectorNumberStyle.RowIndex) s += " " + (r.Index + 1);
-            else if (ns == RowSelectorNumberStyle.VisibleIndex) s += " " + (entries.Take(e.RowIndex + 1).OfType<UltraGridRow>().Count());
-            TextRenderer.DrawText(e.Graphics, s, dgv.Font, new Rectangle(e.RowBounds.Left + 2, e.RowBounds.Top, dgv.RowHeadersWidth - 4, e.RowBounds.Height),
-                dgv.RowHeadersDefaultCellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+            else if (ns == RowSelectorNumberStyle.VisibleIndex) s += " " + entries.Take(i + 1).Where((x, j) => x is UltraGridRow && dgv.Rows[j].Visible).Count();
+            return s;
         }
 
         /// <summary>The model cell behind a shown cell when it may be edited, else null.</summary>

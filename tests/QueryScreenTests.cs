@@ -111,7 +111,7 @@ namespace ZLGL.Tests
 				MethodInfo selector = typeof(UltraGrid).GetMethod("RowSelectorText", BindingFlags.NonPublic | BindingFlags.Instance);
 				foreach (string no in new[] { "2", "1" }) // the second time on the filter row shown again
 				{
-					filter.Focus();
+					filter.Focus(); // the user clicks the check box
 					filter.Checked = true;
 					Ui.Click(g, 0, "WTBH");
 					Assert.True(view.ContainsFocus); // where the keystrokes go

@@ -310,11 +310,16 @@ namespace Core.TelreNex.Client.ZLGL.Common
 					if(_PLID=="4001GX2" || _PLID=="4001GX1")
 					{
                         object objGXValue = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation", "Core.TelreNex.Server.ZLGL.GongYiFuZhu_Base_Info", "Select_Sort_GXsteelname", new Object[] { _PLID },ref sErr);
-						DataView dvgx=((DataSet)(objGXValue)).Tables[0].DefaultView;
-						foreach(DataRowView drv in dvgx)
+						if(sErr=="")
 						{
-							ulcmeCatalog.Items.Add(drv[0].ToString(),drv[1].ToString());
+							DataView dvgx=((DataSet)(objGXValue)).Tables[0].DefaultView;
+							foreach(DataRowView drv in dvgx)
+							{
+								ulcmeCatalog.Items.Add(drv[0].ToString(),drv[1].ToString());
+							}
 						}
+						else
+							MessageBox.Show(sErr);
 					}
 					else
 					{
@@ -340,9 +345,9 @@ namespace Core.TelreNex.Client.ZLGL.Common
 					this.ultraGrid1.DisplayLayout.Bands[0].ColumnFilters["ISVALID"].FilterConditions.Add(Infragistics.Win.UltraWinGrid.FilterComparisionOperator.Equals, "是");
 				}
 			}
-			catch
+			catch(Exception ex)
 			{
-				
+				MessageBox.Show(ex.Message);
 			}
 		}
 
@@ -379,6 +384,11 @@ namespace Core.TelreNex.Client.ZLGL.Common
 					}
 					this.ultraGrid1.DisplayLayout.Bands[0].ColumnFilters["ISVALID"].FilterConditions.Add(Infragistics.Win.UltraWinGrid.FilterComparisionOperator.Equals, "是");
 				}
+				else
+				{
+					this.ultraGrid1.DataSource=null;
+					MessageBox.Show(sErr);
+				}
 			}
 			else
 			{
@@ -402,6 +412,11 @@ namespace Core.TelreNex.Client.ZLGL.Common
                         }
 					}
 					this.ultraGrid1.DisplayLayout.Bands[0].ColumnFilters["ISVALID"].FilterConditions.Add(Infragistics.Win.UltraWinGrid.FilterComparisionOperator.Equals, "是");
+				}
+				else
+				{
+					this.ultraGrid1.DataSource=null;
+					MessageBox.Show(sErr);
 				}
 			}
 			

@@ -84,7 +84,7 @@ namespace Core.TelreNex.Client.ZLGL.Common
 												drNew[3] = strBanBie;
 												drNew[4] = strUser;
 												drNew[7] = strSYR;
-												drNew[1] = strNow;
+												drNew[1] = strTime;
 												dtMain.Rows.Add(drNew);
 												dtMain.AcceptChanges();
 												ulgridMain.Rows[iNewIndex].Activate();
@@ -741,7 +741,7 @@ namespace Core.TelreNex.Client.ZLGL.Common
 							{
 								if (ulgridFYTZ.Rows.Count > 0)
 								{
-									if (ulgridFYTZ.ActiveRow.Cells["AFFIRMER"].Value.ToString() != "" || ulgridFYTZ.ActiveRow.Cells["AFFIRMER"].Value != DBNull.Value)
+									if (ulgridFYTZ.ActiveRow.Cells["AFFIRMER"].Value.ToString() != "" && ulgridFYTZ.ActiveRow.Cells["AFFIRMER"].Value != DBNull.Value)
 									{
 										MessageBox.Show("该复样通知已经接收，不需要再次确认！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 									}

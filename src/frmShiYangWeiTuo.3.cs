@@ -572,6 +572,7 @@ namespace Core.TelreNex.Client.ZLGL.Common
             }
             catch (Exception ex)
             {
+                this.Cursor = Cursors.Default;
                 MessageBox.Show(ex.Message);
             }
         }

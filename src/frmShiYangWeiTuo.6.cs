@@ -157,16 +157,23 @@ namespace Core.TelreNex.Client.ZLGL.Common
 
 		private void btnSetHeightOK_Click(object sender, System.EventArgs e)
 		{
-			switch(lstbxHeightFix.SelectedIndex)
+			try
 			{
-				case 0:
-					ultxtMinHeight.Text = (float.Parse(ultxtGuiGe.Text)-2).ToString();
-					ultxtMaxHeight.Text = (float.Parse(ultxtGuiGe.Text)+3).ToString();
-					break;
-				case 1:
-					ultxtMinHeight.Text = (float.Parse(ultxtGuiGe.Text)-2).ToString();
-					ultxtMaxHeight.Text = (float.Parse(ultxtGuiGe.Text)+2).ToString();
-					break;
+				switch(lstbxHeightFix.SelectedIndex)
+				{
+					case 0:
+						ultxtMinHeight.Text = (float.Parse(ultxtGuiGe.Text)-2).ToString();
+						ultxtMaxHeight.Text = (float.Parse(ultxtGuiGe.Text)+3).ToString();
+						break;
+					case 1:
+						ultxtMinHeight.Text = (float.Parse(ultxtGuiGe.Text)-2).ToString();
+						ultxtMaxHeight.Text = (float.Parse(ultxtGuiGe.Text)+2).ToString();
+						break;
+				}
+			}
+			catch
+			{
+				MessageBox.Show("请输入正确的数字！");
 			}
 			
 			ultraDockManager1.ControlPanes[1].Closed = false;
@@ -186,7 +193,7 @@ namespace Core.TelreNex.Client.ZLGL.Common
 				return;
 			ultraDockManager1.ControlPanes[0].Closed = false;
 			ultraDockManager1.DockAreas[0].Closed   = false;
-			for(int i=0;i<lstvwSteelName.CheckedItems.Count;i++)
+			for(int i=lstvwSteelName.CheckedItems.Count-1;i>=0;i--)
 				lstvwSteelName.CheckedItems[i].Checked=false;
 			string []tmpArray = this.ultxtPaiHao.Text.Split(';');
 			for(int i=0;i<tmpArray.Length-1;i++)

@@ -753,12 +753,14 @@ namespace Core.TelreNex.Client.ZLGL.Common
             this.dataColumn34});
             this.dtSYWT_Detail.Constraints.AddRange(new System.Data.Constraint[] {
             new System.Data.UniqueConstraint("Constraint1", new string[] {
-                        "WTBH"}, true),
+                        "WTBH",
+                        "XH"}, true),
             new System.Data.ForeignKeyConstraint("ReltnSYWT", "dtSYWT_Main", new string[] {
                         "WTBH"}, new string[] {
                         "WTBH"}, System.Data.AcceptRejectRule.None, System.Data.Rule.Cascade, System.Data.Rule.Cascade)});
             this.dtSYWT_Detail.PrimaryKey = new System.Data.DataColumn[] {
-        this.dataColumn26};
+        this.dataColumn26,
+        this.dataColumn27};
             this.dtSYWT_Detail.TableName = "dtSYWT_Detail";
             this.dataColumn26.AllowDBNull = false;
             this.dataColumn26.ColumnName = "WTBH";

@@ -236,7 +236,7 @@ namespace Core.TelreNex.Client.ZLGL.Common
                 #region 取样人
                 if (strCX == "GX1" || strCX == "GX2")
                 {
-                    strSQL = "select distinct Register,Register from LH_Sample_Consign_Main where substr(WTBH,1,5)='" + Key.Substring(Key.LastIndexOf("@") + 1, 5) + "'";
+                    strSQL = "select distinct Register,Register from LH_Sample_Consign_Main where substr(WTBH,1,5)='" + (aa[aa.Length - 1].Length == 36 ? aa[aa.Length - 2] : aa[aa.Length - 1]).Substring(0, 5) + "'";
                 }
                 else
                     strSQL = "select distinct Register,Register from LH_Sample_Consign_Main where substr(WTBH,1,2)='" + strKey + "'";
@@ -282,8 +282,8 @@ namespace Core.TelreNex.Client.ZLGL.Common
                 this.ultxtSYR.Text = ClientCommon._UserInfo.UserName;
                 this.ulcmeBanCi.Text = ClientCommon._UserInfo.UserBc;
                 this.ulcmeBanBie.Text = ClientCommon._UserInfo.UserBb;
-                this.ulcmeSYSJ_Query_S.Value = DateTime.Today + " 00:00";
-                this.ulcmeSYSJ_Query_E.Value = DateTime.Today + " 23:59";
+                this.ulcmeSYSJ_Query_S.Value = DateTime.Today.ToString("yyyy-MM-dd") + " 00:00";
+                this.ulcmeSYSJ_Query_E.Value = DateTime.Today.ToString("yyyy-MM-dd") + " 23:59";
                 this.uldteSQSJ_S.Value = System.DateTime.Today;
                 this.uldteSQSJ_E.Value = System.DateTime.Today;
                 this.uldteSYSJ.Value = System.DateTime.Now;

@@ -585,12 +585,14 @@ namespace Core.TelreNex.Client.ZLGL.Common
             this.dataColumn48});
             this.dtSYWT_Detail.Constraints.AddRange(new System.Data.Constraint[] {
             new System.Data.UniqueConstraint("Constraint1", new string[] {
-                        "WTBH"}, true),
+                        "WTBH",
+                        "XH"}, true),
             new System.Data.ForeignKeyConstraint("ReltnSYWT", "dtSYWT_Main", new string[] {
                         "WTBH"}, new string[] {
                         "WTBH"}, System.Data.AcceptRejectRule.None, System.Data.Rule.Cascade, System.Data.Rule.Cascade)});
             this.dtSYWT_Detail.PrimaryKey = new System.Data.DataColumn[] {
-        this.dataColumn26};
+        this.dataColumn26,
+        this.dataColumn27};
             this.dtSYWT_Detail.TableName = "dtSYWT_Detail";
             // 
             // dataColumn26
@@ -1253,8 +1255,8 @@ namespace Core.TelreNex.Client.ZLGL.Common
                     MessageBox.Show(strErr);
                 }
                 //时间默认
-				ulcmeSYSJ_Query_S.Value = System.DateTime.Today + " 00:00";
-				ulcmeSYSJ_Query_E.Value = System.DateTime.Today + " 23:59";
+				ulcmeSYSJ_Query_S.Value = System.DateTime.Today.ToString("yyyy-MM-dd") + " 00:00";
+				ulcmeSYSJ_Query_E.Value = System.DateTime.Today.ToString("yyyy-MM-dd") + " 23:59";
 
                 LoadData();
 			}
@@ -1510,6 +1512,7 @@ namespace Core.TelreNex.Client.ZLGL.Common
 			}
 			catch(Exception ex)
 			{
+				this.Cursor = Cursors.Default;
 				MessageBox.Show(ex.Message);
 			}		
 		}

@@ -779,9 +779,11 @@ namespace Core.TelreNex.Client.ZLGL.Common {
                         FilterData();
                 }
                 else {
-                    //查询为空
+                    //查询为空或出错
                     if(ultraGrid1.DataSource != null)
                         ((DataTable)(ultraGrid1.DataSource)).Rows.Clear();
+                    if(strErr != "")
+                        MessageBox.Show(strErr);
                 }
             }
             catch(Exception exp) {
@@ -842,6 +844,7 @@ namespace Core.TelreNex.Client.ZLGL.Common {
                 if(bP)
                     al.Add(dt.Columns["PLY"]);
                 dt.PrimaryKey = (DataColumn[])al.ToArray(typeof(DataColumn));
+                foreach(DataColumn dc in dt.PrimaryKey) dc.AllowDBNull = true;
                 ArrayList findTheseVals = new ArrayList();
                 foreach(DataRow dr in dtOriData.Rows) {
                     if(dr["ORDERSTEEL"] == DBNull.Value) dr["ORDERSTEEL"] = " ";

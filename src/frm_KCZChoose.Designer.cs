@@ -869,6 +869,8 @@ namespace Core.TelreNex.Client.ZLGL.Common
                 {
                     if (this.ultraGrid1.DataSource != null)
                         ((System.Data.DataTable)this.ultraGrid1.DataSource).Rows.Clear();
+                    if (vMessage != "")
+                        System.Windows.Forms.MessageBox.Show(vMessage);
                 }
                 #endregion
             }
@@ -967,6 +969,7 @@ namespace Core.TelreNex.Client.ZLGL.Common
                 if (IsS_OrderSteel) arrPrimaryKeys.Add(dtCloned.Columns["ORDERSTEEL"]);
                 if (IsS_Height) arrPrimaryKeys.Add(dtCloned.Columns["PLY"]);
                 dtCloned.PrimaryKey = (System.Data.DataColumn[])arrPrimaryKeys.ToArray(typeof(System.Data.DataColumn));
+                foreach (System.Data.DataColumn dc in dtCloned.PrimaryKey) dc.AllowDBNull = true;
 
                 System.Collections.ArrayList arrFilterValues = new System.Collections.ArrayList();
                 foreach (System.Data.DataRow dr in dtOriData.Rows)

@@ -17,7 +17,8 @@ namespace ZLGL.Tests
 	{
 		private static readonly DateTime Day = DateTime.Today.AddDays(-40);
 
-		/// <summary>Blocks Q{line}-001.1..4 (roll 1: steels A/B, sizes 10/12) and Q{line}-002.1 entered 40 days ago; 001.1 in store, judged, no sampling type.</summary>
+		/// <summary>Blocks Q{line}-001.1..4 (roll 1: steels A/B, sizes 10/12) and Q{line}-002.1 entered 40 days ago; 001.1 in store, judged, no sampling type;
+		/// Q{line}-003.1, with no roll, steel or size, the day before.</summary>
 		private static void Seed(string line)
 		{
 			string p = "Q" + line + "-00";
@@ -27,6 +28,7 @@ namespace ZLGL.Tests
 				Db.Execute("insert into " + table + " (billetid, rollnumber, orderno, ordersteel, plancardnumber, ply, stoveno, storagestatus, determinantstate, samplingtype,"
 					+ " intime, rcl_state) values (:p0, :p1, 'DD0001', :p2, :p2, :p3, 'L1', :p4, :p5, :p6, :p7, 'RC9') on conflict do nothing",
 					p + b[i, 0], p + b[i, 1], b[i, 2], b[i, 3], i == 0 ? "501601" : "501602", i == 0 ? "500301" : "500302", b[i, 4], Day.AddHours(1));
+			Db.Execute("insert into " + table + " (billetid, intime) values (:p0, :p1) on conflict do nothing", p + "3.1", Day.AddDays(-1));
 		}
 
 		private static Form Chooser(string line)
@@ -115,6 +117,11 @@ namespace ZLGL.Tests
 				Assert.Equal("1.1 1.2 1.3 1.4 2.1", Ids(f));
 				Assert.False(Ui.Get<CheckBox>(f, "chkS_Height").Enabled);
 				AssertMarks(f, line);
+				Ui.Get<RadioButton>(f, "rdbtnOne").Checked = true;
+				Ui.Get<CheckBox>(f, "chkS_OrderSteel").Checked = Ui.Get<CheckBox>(f, "chkS_Height").Checked = true;
+				Ui.Get<UltraDateTimeEditor>(f, "uldtpTime1").Value = Ui.Get<UltraDateTimeEditor>(f, "uldtpTime2").Value = Day.AddDays(-1);
+				Ui.Tool(f, "tlbtnQuery");
+				Assert.Equal("3.1", Ids(f));
 				f.Close();
 			});
 			Assert.Empty(Ui.Messages);

@@ -130,9 +130,11 @@ namespace ZLGL.Tests
 				Ui.Get<Button>(fm, "btn_brush").PerformClick();
 				Assert.Equal("|||||", Join(fm, Fields));
 				Assert.Equal("", Text(fm, "ultxtAlphy"));
+				Ui.Get<Button>(fm, "btnSetHeightRange").PerformClick();
+				Ui.Get<Button>(fm, "btnSetHeightOK").PerformClick();
 				fm.Close();
 			});
-			Assert.Equal(new[] { "请输入正确的数字！" }, Ui.Messages);
+			Assert.Equal(new[] { "请输入正确的数字！", "请输入正确的数字！" }, Ui.Messages);
 		}
 
 		[Theory]

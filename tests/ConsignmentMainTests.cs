@@ -35,6 +35,8 @@ namespace ZLGL.Tests
 				Assert.Equal("甲班", Ui.Get<UltraComboEditor>(fm, "ulcmeBanBie").Text);
 				Assert.True(Ui.Get<ListView>(fm, "lvwJYXM").Items.Count > 0);
 				Assert.True(Ui.Get<ListView>(fm, "lstvwSteelName").Items.Count > 0);
+				Assert.Equal(DateTime.Today, Ui.Get<UltraDateTimeEditor>(fm, "ulcmeSYSJ_Query_S").DateTime);
+				Assert.Equal(DateTime.Today.AddMinutes(23 * 60 + 59), Ui.Get<UltraDateTimeEditor>(fm, "ulcmeSYSJ_Query_E").DateTime);
 				Assert.Equal(browsed, Ui.Get<UltraGrid>(fm, "ulgridQuery").Rows.Count);
 				fm.Close();
 			});

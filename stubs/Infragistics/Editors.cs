@@ -238,7 +238,7 @@ namespace Infragistics.Win.UltraWinEditors
             get { return dtp.Value; }
             set { dtp.Value = value < dtp.MinDate ? dtp.MinDate : value > dtp.MaxDate ? dtp.MaxDate : value; }
         }
-        /// <summary>A DateTime, or a text read as a date (a trailing time such as " 00:00" replaces the time); unreadable values are ignored.</summary>
+        /// <summary>A DateTime, or a text read as a date and time; unreadable values are ignored.</summary>
         public object Value
         {
             get { return dtp.Value; }
@@ -258,22 +258,10 @@ namespace Infragistics.Win.UltraWinEditors
                 : mask != "" ? mask.Replace("hh:mm", "\u0001").Replace("mm", "MM").Replace("\u0001", "HH:mm").Replace("hh", "HH") : "yyyy-MM-dd";
             dtp.CustomFormat = f;
         }
-        static bool TryOne(string s, out DateTime d)
+        static bool TryParse(string s, out DateTime d)
         {
             return DateTime.TryParse(s, CultureInfo.CurrentCulture, DateTimeStyles.None, out d)
                 || DateTime.TryParse(s, CultureInfo.InvariantCulture, DateTimeStyles.None, out d);
-        }
-        internal static bool TryParse(string s, out DateTime d)
-        {
-            if (TryOne(s, out d)) return true;
-            string[] parts = s.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-            for (int k = parts.Length - 1; k >= 1; k--)
-            {
-                TimeSpan t;
-                if (TryOne(string.Join(" ", parts, 0, k), out d) && TimeSpan.TryParse(string.Join(" ", parts, k, parts.Length - k), out t) && t < TimeSpan.FromDays(1))
-                { d = d.Date + t; return true; }
-            }
-            return false;
         }
     }
 

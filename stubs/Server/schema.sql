@@ -49,8 +49,8 @@ INSERT INTO sal_order VALUES
 
 -- Blocks (coils for the wire-rod lines) of each line: HB1, ZB1, GX1, GX2; RCL_STATE the heat-treatment no.
 DROP TABLE IF EXISTS zjh_renew_units, kcz_turnofflist, zjx1_renew_units, zjx2_renew_units CASCADE;
-CREATE TABLE zjh_renew_units (billetid varchar PRIMARY KEY, rollnumber varchar NOT NULL, planplanno varchar, planorderno varchar,
- orderno varchar, plancardnumber varchar, insteel varchar, ordersteel varchar, ply numeric NOT NULL, width numeric, length numeric,
+CREATE TABLE zjh_renew_units (billetid varchar PRIMARY KEY, rollnumber varchar, planplanno varchar, planorderno varchar,
+ orderno varchar, plancardnumber varchar, insteel varchar, ordersteel varchar, ply numeric, width numeric, length numeric,
  stoveno varchar, storagestatus varchar, usedstand varchar, purposeid varchar, hic varchar, determinantstate varchar,
  determinantresult varchar, judgeeasoncode varchar, determinantreason varchar, determinantcardnumber varchar, standarno varchar,
  use varchar, detectmarbookin varchar, attestationresult varchar, isclear varchar, samplingtype varchar, intime timestamp, rcl_state varchar);

@@ -42,7 +42,7 @@ namespace Core.TelreNex.Client.ZLGL.Common {
         }
         public frm_KCXChoose(string strCX) {
             this.InitializeComponent();
-            PLID = strCX.ToString();
+            PLID = strCX;
         }
         protected override void Dispose(bool disposing) {
             if (disposing) if (this.components != null) this.components.Dispose();
@@ -616,7 +616,7 @@ namespace Core.TelreNex.Client.ZLGL.Common {
             this.ClientSize = new System.Drawing.Size(992, 673);
             this.Name = "frm_KCXChoose";
             this.Text = "二线材记录选择";
-            this.Load += new System.EventHandler(this.frm_KCZChoose_Load);
+            this.Load += new System.EventHandler(this.frm_KCXChoose_Load);
             ((System.ComponentModel.ISupportInitialize)(this.ultraToolbarsManager1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ultraGroupBox1)).EndInit();
             this.ultraGroupBox1.ResumeLayout(false);
@@ -651,7 +651,7 @@ namespace Core.TelreNex.Client.ZLGL.Common {
         } 
         #endregion
 
-        private void frm_KCZChoose_Load(object sender, EventArgs e) {
+        private void frm_KCXChoose_Load(object sender, EventArgs e) {
             getBaseInfos();
             DoQuery();
             // 默认值
@@ -801,7 +801,7 @@ namespace Core.TelreNex.Client.ZLGL.Common {
                 if(e.Row.Cells["DETERMINANTSTATE"].Value.ToString() == "500301") {
                     e.Row.Cells["DETERMINANTSTATE"].Appearance.ForeColor = Color.Red;
                 }
-                if(e.Row.Cells["SAMPLINGTYPE"].Text.ToString() == "") {//取样类型
+                if(e.Row.Cells["SAMPLINGTYPE"].Text == "") {//取样类型
                     e.Row.Cells["SAMPLINGTYPE"].Appearance.BackColor = Color.Yellow;
                 }
             }

@@ -900,7 +900,7 @@ namespace Core.TelreNex.Client.ZLGL.Common
                     e.Row.Cells["DETERMINANTSTATE"].Appearance.ForeColor = System.Drawing.Color.Red;
                 }
                 //取样类型为空则标黄
-                if (e.Row.Cells["SAMPLINGTYPE"].Text.ToString() == "")
+                if (e.Row.Cells["SAMPLINGTYPE"].Text == "")
                 {
                     e.Row.Cells["SAMPLINGTYPE"].Appearance.BackColor = System.Drawing.Color.Yellow;
                 }

@@ -171,9 +171,8 @@ namespace Infragistics.Win.UltraWinTabControl
             foreach (var t in Tabs)
                 if (t.Header == null)
                 {
-                    var tab = t;
                     t.Header = new ToolStripButton { DisplayStyle = ToolStripItemDisplayStyle.Text };
-                    t.Header.Click += (s, e) => SelectedTab = tab;
+                    t.Header.Click += (s, e) => SelectedTab = t;
                     header.Items.Add(t.Header);
                 }
             Font f = app.FontData.IsSet ? app.FontData.Apply(Font) : Font;

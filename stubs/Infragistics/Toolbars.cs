@@ -173,9 +173,8 @@ namespace Infragistics.Win.UltraWinToolbars
                     }
                 }
                 bar.Strip.Items.Clear();
-                foreach (var tool in bar.Tools)
+                foreach (var t in bar.Tools)
                 {
-                    var t = tool;
                     if (t.InstanceProps.IsFirstInGroup && bar.Strip.Items.Count > 0) bar.Strip.Items.Add(new ToolStripSeparator { Tag = t });
                     var b = new ToolStripButton { Name = t.Key, Tag = t, DisplayStyle = ToolStripItemDisplayStyle.Text };
                     b.Click += (s, e) => ToolClick?.Invoke(this, new ToolClickEventArgs(t));

@@ -68,7 +68,6 @@ namespace Infragistics.Win
         public override string ToString() { return DisplayText; }
     }
 
-    /// <summary>Ordered list of ValueListItems (used by value lists and combo editors).</summary>
     /// <summary>The list behind a control's collection: count, index and enumeration; each collection adds its items its own way.</summary>
     public abstract class OwnedCollection<T> : IEnumerable<T>
     {
@@ -79,6 +78,7 @@ namespace Infragistics.Win
         IEnumerator IEnumerable.GetEnumerator() { return list.GetEnumerator(); }
     }
 
+    /// <summary>Ordered list of ValueListItems (used by value lists and combo editors).</summary>
     public class ValueListItemsCollection : OwnedCollection<ValueListItem>
     {
         /// <summary>Raised after the list changes.</summary>
